@@ -74,7 +74,7 @@ namespace HK.Components
             {
                 width += column.Width;
             }
-            Size = new Size(Math.Max(width, 260), 320);
+            Size = new Size(Math.Max(width + SystemInformation.VerticalScrollBarWidth, 260), 320);
         }
 
         /// <summary>

@@ -16,7 +16,8 @@ namespace FrmEWMS.UC
             lblTitle = new Label();
             lblTitle.Name = "lblTitle";
             lblTitle.Dock = DockStyle.Left;
-            lblTitle.Width = 70;
+            lblTitle.AutoSize = true;
+            lblTitle.MinimumSize = new Size(70, 0);
             lblTitle.TextAlign = ContentAlignment.MiddleRight;
             txt = new DevExpress.XtraEditors.TextEdit();
             txt.Name = "txt";

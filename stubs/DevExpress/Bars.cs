@@ -10,11 +10,11 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarItemVisibility { Always, Never }
 
-    public enum BarButtonStyle { Default, DropDown, Check }
+    public enum BarButtonStyle { Default, DropDown }
 
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+    public enum BarDockStyle { None, Top }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -33,31 +33,23 @@ namespace DevExpress.XtraBars
     // An item placed on a bar or in a popup menu.
     public class BarItemLink
     {
-        internal BarItemLink(BarItem item, bool beginGroup)
+        internal BarItemLink(BarItem item)
         {
             Item = item;
-            BeginGroup = beginGroup;
         }
 
         public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
     }
 
     // How the designer lists the items of a bar or menu.
     public class LinkPersistInfo
     {
-        public LinkPersistInfo(BarItem item) : this(item, false)
-        {
-        }
-
-        public LinkPersistInfo(BarItem item, bool beginGroup)
+        public LinkPersistInfo(BarItem item)
         {
             Item = item;
-            BeginGroup = beginGroup;
         }
 
         public BarItem Item { get; }
-        public bool BeginGroup { get; }
     }
 
     public class LinksInfo : List<LinkPersistInfo>
@@ -70,11 +62,6 @@ namespace DevExpress.XtraBars
             Changed?.Invoke();
         }
 
-        public new void Add(LinkPersistInfo link)
-        {
-            base.Add(link);
-            Changed?.Invoke();
-        }
     }
 
     public class BarItem : Component
@@ -83,14 +70,11 @@ namespace DevExpress.XtraBars
         private BarItemVisibility visibility = BarItemVisibility.Always;
         private bool enabled = true;
         private int imageIndex = -1;
-        private int largeImageIndex = -1;
         internal readonly List<ToolStripItem> Views = new List<ToolStripItem>();
 
         public int Id { get; set; }
         public string Name { get; set; } = "";
-        public string Hint { get; set; }
-        public object Tag { get; set; }
-        public BarManager Manager { get; set; }
+        public BarManager Manager { get; internal set; }
 
         public string Caption
         {
@@ -116,21 +100,13 @@ namespace DevExpress.XtraBars
             set { imageIndex = value; UpdateViews(); }
         }
 
-        public int LargeImageIndex
-        {
-            get { return largeImageIndex; }
-            set { largeImageIndex = value; UpdateViews(); }
-        }
-
         public event ItemClickEventHandler ItemClick;
 
         // Clicks the item as a user does on the toolbar or in a menu.
         public void PerformClick()
         {
             if (!enabled || visibility == BarItemVisibility.Never) return;
-            ItemClickEventArgs e = new ItemClickEventArgs(this, new BarItemLink(this, false));
-            ItemClick?.Invoke(this, e);
-            Manager?.RaiseItemClick(e);
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this, new BarItemLink(this)));
         }
 
         internal virtual void UpdateViews()
@@ -138,11 +114,10 @@ namespace DevExpress.XtraBars
             foreach (ToolStripItem v in Views)
             {
                 v.Text = caption;
-                v.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+                v.Visible = visibility != BarItemVisibility.Never;
                 v.Enabled = enabled;
                 // Through the owner's image list, so images loaded later still show.
-                bool large = this is BarLargeButtonItem && largeImageIndex >= 0;
-                v.ImageIndex = large ? largeImageIndex : imageIndex;
+                v.ImageIndex = imageIndex;
             }
         }
     }
@@ -151,16 +126,6 @@ namespace DevExpress.XtraBars
     {
         private BarButtonStyle buttonStyle;
         private PopupMenu dropDownControl;
-
-        public BarButtonItem()
-        {
-        }
-
-        public BarButtonItem(BarManager manager, string caption)
-        {
-            Caption = caption;
-            if (manager != null) manager.Items.Add(this);
-        }
 
         public BarButtonStyle ButtonStyle
         {
@@ -174,18 +139,10 @@ namespace DevExpress.XtraBars
             set { dropDownControl = value; Manager?.RefreshBars(); }
         }
 
-        public bool ActAsDropDown { get; set; }
     }
 
     public class BarLargeButtonItem : BarButtonItem
     {
-        public BarLargeButtonItem()
-        {
-        }
-
-        public BarLargeButtonItem(BarManager manager, string caption) : base(manager, caption)
-        {
-        }
     }
 
     public class BarItems : List<BarItem>
@@ -215,16 +172,10 @@ namespace DevExpress.XtraBars
 
     public class BarOptions
     {
-        public bool AllowQuickCustomization { get; set; } = true;
-        public bool DrawDragBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
-        public bool MultiLine { get; set; }
-        public bool DisableCustomization { get; set; }
-        public bool DisableClose { get; set; }
-        public bool DrawSizeGrip { get; set; }
     }
 
-    // A toolbar: its items in order (LinksPersistInfo / AddItem).
+    // A toolbar: its items in order (LinksPersistInfo).
     public class Bar : Component
     {
         private string text = "";
@@ -234,33 +185,18 @@ namespace DevExpress.XtraBars
             LinksPersistInfo.Changed = delegate { Manager?.RefreshBars(); };
         }
 
-        public Bar(BarManager manager, string name) : this()
-        {
-            BarName = name;
-            Text = name;
-            if (manager != null) manager.Bars.Add(this);
-        }
-
         public string BarName { get; set; } = "";
         public int DockCol { get; set; }
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
-        public Point FloatLocation { get; set; }
         public BarOptions OptionsBar { get; } = new BarOptions();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarManager Manager { get; internal set; }
-        public bool Visible { get; set; } = true;
 
         public string Text
         {
             get { return text; }
             set { text = value ?? ""; }
-        }
-
-        public BarItemLink AddItem(BarItem item)
-        {
-            LinksPersistInfo.Add(new LinkPersistInfo(item));
-            return new BarItemLink(item, false);
         }
 
         internal ToolStrip Strip;
@@ -329,10 +265,6 @@ namespace DevExpress.XtraBars
         public object Images { get; set; }
         public object LargeImages { get; set; }
         public int MaxItemId { get; set; }
-        public bool AllowCustomization { get; set; } = true;
-        public bool AllowQuickCustomization { get; set; } = true;
-        public Bar MainMenu { get; set; }
-        public Bar StatusBar { get; set; }
 
         public Control Form
         {
@@ -361,13 +293,6 @@ namespace DevExpress.XtraBars
                     form.Controls.SetChildIndex(bar.Strip, form.Controls.Count - 1);
                 }
             }
-        }
-
-        public event ItemClickEventHandler ItemClick;
-
-        internal void RaiseItemClick(ItemClickEventArgs e)
-        {
-            ItemClick?.Invoke(this, e);
         }
 
         public void BeginInit()
@@ -419,7 +344,6 @@ namespace DevExpress.XtraBars
                 {
                     if (link.Item == null) continue;
                     if (link.Item.Manager == null) link.Item.Manager = this;
-                    if (link.BeginGroup) bar.Strip.Items.Add(new ToolStripSeparator());
                     bar.Strip.Items.Add(MakeToolStripItem(link.Item));
                 }
             }
@@ -474,42 +398,9 @@ namespace DevExpress.XtraBars
             if (container != null) container.Add(this);
         }
 
-        public PopupMenu(BarManager manager) : this()
-        {
-            Manager = manager;
-        }
-
         public string Name { get; set; } = "";
         public BarManager Manager { get; set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-
-        public BarItemLink AddItem(BarItem item)
-        {
-            LinksPersistInfo.Add(new LinkPersistInfo(item));
-            return new BarItemLink(item, false);
-        }
-
-        public void AddItems(BarItem[] items)
-        {
-            foreach (BarItem item in items)
-            {
-                AddItem(item);
-            }
-        }
-
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
-
-        // The menu as shown (null when never shown); tests can find its items here.
-        public ContextMenuStrip MenuStrip
-        {
-            get { return strip; }
-        }
-
-        public bool Visible
-        {
-            get { return strip != null && strip.Visible; }
-        }
 
         internal void FillItems(ToolStripItemCollection target)
         {
@@ -526,7 +417,6 @@ namespace DevExpress.XtraBars
                 BarItem item = link.Item;
                 if (item == null) continue;
                 if (item.Manager == null) item.Manager = Manager;
-                if (link.BeginGroup) target.Add(new ToolStripSeparator());
                 ToolStripMenuItem mi = new ToolStripMenuItem(item.Caption);
                 mi.Name = item.Name;
                 mi.Click += delegate { item.PerformClick(); };
@@ -534,30 +424,14 @@ namespace DevExpress.XtraBars
                 item.UpdateViews();
                 target.Add(mi);
             }
-            Popup?.Invoke(this, EventArgs.Empty);
         }
 
         public void ShowPopup(Point screenPoint)
         {
-            if (strip == null)
-            {
-                strip = new ContextMenuStrip();
-                strip.Closed += delegate { CloseUp?.Invoke(this, EventArgs.Empty); };
-            }
+            if (strip == null) strip = new ContextMenuStrip();
             strip.ImageList = Manager == null ? null : Manager.Images as ImageList;
             FillItems(strip.Items);
             strip.Show(screenPoint);
-        }
-
-        public void ShowPopup(BarManager manager, Point screenPoint)
-        {
-            if (Manager == null) Manager = manager;
-            ShowPopup(screenPoint);
-        }
-
-        public void HidePopup()
-        {
-            if (strip != null) strip.Close();
         }
 
         public void BeginInit()

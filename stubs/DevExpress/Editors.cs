@@ -17,11 +17,9 @@ using DevExpress.XtraGrid;
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { Default, None }
 
-    public enum LineLocation { Default, Top, Bottom, Center, Left, Right }
-
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum LineLocation { Default, Center }
 
     // Something that lends its look to editors (the LayoutControl is one).
     public interface IStyleController
@@ -38,7 +36,6 @@ namespace DevExpress.XtraEditors
         protected BaseEdit(RepositoryItem properties)
         {
             this.properties = properties;
-            properties.OwnerEdit = this;
             properties.PropertiesChanged += delegate { OnPropertiesChanged(); };
             SetStyle(ControlStyles.Selectable, true);
         }
@@ -85,7 +82,6 @@ namespace DevExpress.XtraEditors
         protected virtual void OnEditValueChanged()
         {
             EditValueChanged?.Invoke(this, EventArgs.Empty);
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
         }
 
         // Puts the value into the inner control.
@@ -98,34 +94,18 @@ namespace DevExpress.XtraEditors
             if (properties.Appearance.Font != null) Font = properties.Appearance.Font;
         }
 
-        // Forwards the inner control's key, focus and mouse events to this editor.
+        // Forwards the inner control's key events to this editor.
         protected void HookInner(Control inner)
         {
             inner.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
             inner.KeyUp += delegate(object s, KeyEventArgs e) { OnKeyUp(e); };
             inner.KeyPress += delegate(object s, KeyPressEventArgs e) { OnKeyPress(e); };
-            inner.Enter += delegate { OnEnter(EventArgs.Empty); };
-            inner.Leave += delegate { OnLeave(EventArgs.Empty); };
-            inner.MouseUp += delegate(object s, MouseEventArgs e) { OnMouseUp(e); };
-            inner.Click += delegate { OnClick(EventArgs.Empty); };
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
             properties.RaiseKeyDown(this, e);
-        }
-
-        protected override void OnKeyUp(KeyEventArgs e)
-        {
-            base.OnKeyUp(e);
-            properties.RaiseKeyUp(this, e);
-        }
-
-        protected override void OnKeyPress(KeyPressEventArgs e)
-        {
-            base.OnKeyPress(e);
-            properties.RaiseKeyPress(this, e);
         }
 
         protected override void OnGotFocus(EventArgs e)
@@ -236,7 +216,6 @@ namespace DevExpress.XtraEditors
             if (box.Text != GetDisplayText(RawValue) && !(RawValue is string && (string)RawValue == box.Text)) ShowValue();
             box.ReadOnly = Properties.ReadOnly || TextEditorDisabled;
             box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
-            if (Properties.PasswordChar != '\0') box.PasswordChar = Properties.PasswordChar;
         }
 
         protected virtual bool TextEditorDisabled
@@ -312,11 +291,6 @@ namespace DevExpress.XtraEditors
                 drop = null;
                 d.Close();
             }
-        }
-
-        public bool IsPopupOpen
-        {
-            get { return drop != null; }
         }
 
         // Called when the drop-down has closed (by ClosePopup or by a click elsewhere).
@@ -417,24 +391,11 @@ namespace DevExpress.XtraEditors
     {
         public ComboBoxEdit() : base(new RepositoryItemComboBox())
         {
-            Properties.Items.Changed += delegate { };
         }
 
         public new RepositoryItemComboBox Properties
         {
             get { return (RepositoryItemComboBox)base.Properties; }
-        }
-
-        public int SelectedIndex
-        {
-            get { return Properties.Items.IndexOf(EditValue); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
-        }
-
-        public object SelectedItem
-        {
-            get { return SelectedIndex >= 0 ? Properties.Items[SelectedIndex] : null; }
-            set { EditValue = value; }
         }
 
         public override void ShowPopup()
@@ -445,7 +406,7 @@ namespace DevExpress.XtraEditors
             {
                 list.Items.Add(item == null ? "" : item);
             }
-            list.SelectedIndex = SelectedIndex;
+            list.SelectedIndex = Properties.Items.IndexOf(EditValue);
             list.Width = Math.Max(Width, 80);
             list.Height = Math.Min(Math.Max(list.ItemHeight * Math.Max(list.Items.Count, 1) + 4, 20), 200);
             list.Font = Font;
@@ -522,6 +483,14 @@ namespace DevExpress.XtraEditors
             CheckedChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            // Tall enough for its font, as the real editor sizes itself (AutoHeight).
+            int h = box.GetPreferredSize(Size.Empty).Height;
+            if (Properties.AutoHeight && Height < h) Height = h;
+        }
+
         private void Box_CheckedChanged(object sender, EventArgs e)
         {
             if (showing) return;
@@ -556,12 +525,6 @@ namespace DevExpress.XtraEditors
         protected override bool TextEditorDisabled
         {
             get { return true; }
-        }
-
-        // The list row of the current value, or null.
-        public object GetSelectedDataRow()
-        {
-            return Properties.GetRowByKeyValue(EditValue);
         }
 
         public override void ShowPopup()

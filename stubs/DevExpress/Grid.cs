@@ -102,18 +102,10 @@ namespace DevExpress.XtraGrid
             Dgv.ColumnWidthChanged += delegate { Footer.Invalidate(); View?.PlaceFilterRow(); };
             Dgv.Scroll += delegate { Footer.Invalidate(); View?.PlaceFilterRow(); };
             Dgv.SizeChanged += delegate { View?.PlaceFilterRow(); };
-            Dgv.MouseDown += delegate(object s, MouseEventArgs e) { View?.OnMouseDown(e); OnMouseDown(ToGrid(e)); };
-            Dgv.MouseUp += delegate(object s, MouseEventArgs e)
-            {
-                MouseEventArgs g = ToGrid(e);
-                View?.RaiseMouseUp(g);
-                OnMouseUp(g);
-            };
-            Dgv.Click += delegate { OnClick(EventArgs.Empty); View?.RaiseClick(); };
+            Dgv.MouseDown += delegate(object s, MouseEventArgs e) { View?.OnMouseDown(e); };
+            Dgv.MouseUp += delegate(object s, MouseEventArgs e) { View?.RaiseMouseUp(ToGrid(e)); };
             Dgv.CellDoubleClick += delegate(object s, DataGridViewCellEventArgs e)
             {
-                OnDoubleClick(EventArgs.Empty);
-                View?.RaiseDoubleClick();
                 if (e.RowIndex >= 0) RowChosen?.Invoke(this, EventArgs.Empty);
             };
             Dgv.KeyDown += delegate(object s, KeyEventArgs e)
@@ -122,12 +114,8 @@ namespace DevExpress.XtraGrid
                 {
                     e.Handled = true;
                     RowChosen(this, EventArgs.Empty);
-                    return;
                 }
-                OnKeyDown(e);
-                View?.RaiseKeyDown(e);
             };
-            Dgv.KeyPress += delegate(object s, KeyPressEventArgs e) { OnKeyPress(e); };
         }
 
         // Raised when the user double-clicks a row or presses Enter on it (used by the lookup popup).
@@ -179,8 +167,6 @@ namespace DevExpress.XtraGrid
                 if (!initializing && mainView != null) mainView.Bind();
             }
         }
-
-        public string DataMember { get; set; }
 
         public void BeginInit()
         {

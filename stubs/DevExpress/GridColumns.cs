@@ -31,7 +31,6 @@ namespace DevExpress.XtraGrid
             set { displayFormat = value ?? ""; Changed?.Invoke(); }
         }
 
-        public string FieldName { get; set; }
     }
 
     public class GridColumnSummaryItem : GridSummaryItem
@@ -60,8 +59,6 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public DefaultBoolean AllowMerge { get; set; }
-        public bool AllowFocus { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
     }
 
     public class OptionsColumnFilter
@@ -152,11 +149,6 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
 
-        public int AbsoluteIndex
-        {
-            get { return View == null ? -1 : View.Columns.IndexOf(this); }
-        }
-
         private void OnChanged()
         {
             View?.OnColumnsChanged();
@@ -194,7 +186,7 @@ namespace DevExpress.XtraGrid.Columns
             get { return ColumnByFieldName(fieldName) ?? ColumnByName(fieldName); }
         }
 
-        public GridColumn ColumnByFieldName(string fieldName)
+        private GridColumn ColumnByFieldName(string fieldName)
         {
             foreach (GridColumn c in list)
             {
@@ -203,7 +195,7 @@ namespace DevExpress.XtraGrid.Columns
             return null;
         }
 
-        public GridColumn ColumnByName(string name)
+        private GridColumn ColumnByName(string name)
         {
             foreach (GridColumn c in list)
             {
@@ -234,7 +226,7 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         // A new visible column for a field.
-        public GridColumn AddVisible(string fieldName)
+        internal GridColumn AddVisible(string fieldName)
         {
             GridColumn c = new GridColumn();
             c.FieldName = fieldName;
@@ -243,15 +235,6 @@ namespace DevExpress.XtraGrid.Columns
             Add(c);
             c.Visible = true;
             return c;
-        }
-
-        public void Remove(GridColumn column)
-        {
-            if (list.Remove(column))
-            {
-                column.View = null;
-                view.OnColumnsChanged();
-            }
         }
 
         public void Clear()
@@ -264,7 +247,7 @@ namespace DevExpress.XtraGrid.Columns
             view.OnColumnsChanged();
         }
 
-        public int IndexOf(GridColumn column)
+        internal int IndexOf(GridColumn column)
         {
             return list.IndexOf(column);
         }

@@ -19,7 +19,7 @@ using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Default, Never }
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
@@ -84,34 +84,10 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public event MouseEventHandler MouseUp;
-        public event MouseEventHandler MouseDown;
-        public event EventHandler Click;
-        public event EventHandler DoubleClick;
-        public event KeyEventHandler KeyDown;
 
         internal void RaiseMouseUp(MouseEventArgs e)
         {
             MouseUp?.Invoke(this, e);
-        }
-
-        internal void RaiseMouseDown(MouseEventArgs e)
-        {
-            MouseDown?.Invoke(this, e);
-        }
-
-        internal void RaiseClick()
-        {
-            Click?.Invoke(this, EventArgs.Empty);
-        }
-
-        internal void RaiseDoubleClick()
-        {
-            DoubleClick?.Invoke(this, EventArgs.Empty);
-        }
-
-        internal void RaiseKeyDown(KeyEventArgs e)
-        {
-            KeyDown?.Invoke(this, e);
         }
 
         public void BeginInit()
@@ -189,7 +165,7 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return DataRowCount; }
         }
 
-        public bool IsValidRowHandle(int rowHandle)
+        internal bool IsValidRowHandle(int rowHandle)
         {
             return rowHandle >= 0 && rowHandle < DataRowCount;
         }
@@ -208,7 +184,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public object GetRow(int rowHandle)
+        internal object GetRow(int rowHandle)
         {
             return IsValidRowHandle(rowHandle) ? rows[rowHandle] : null;
         }
@@ -237,21 +213,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!IsValidRowHandle(rowHandle) || fieldName == null || !list.Table.Columns.Contains(fieldName)) return null;
             return rows[rowHandle][fieldName];
-        }
-
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
-        {
-            return column == null ? "" : GetDisplayText(column, GetRowCellValue(rowHandle, column));
-        }
-
-        public object GetFocusedRowCellValue(GridColumn column)
-        {
-            return GetRowCellValue(focusedRowHandle, column);
-        }
-
-        public object GetFocusedRowCellValue(string fieldName)
-        {
-            return GetRowCellValue(focusedRowHandle, fieldName);
         }
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
@@ -299,18 +260,8 @@ namespace DevExpress.XtraGrid.Views.Base
             return true;
         }
 
-        public bool PostEditor()
-        {
-            CloseEditor();
-            return true;
-        }
-
+        // Redraws the cells, so they show values changed in the rows.
         public void RefreshEditor(bool updateEditorValue)
-        {
-            RefreshData();
-        }
-
-        public void RefreshData()
         {
             if (GridControl == null) return;
             GridControl.Dgv.Invalidate();
@@ -329,12 +280,6 @@ namespace DevExpress.XtraGrid.Views.Base
             object source = GridControl.DataSource;
             DataView dv = source as DataView;
             if (dv == null && source is DataTable) dv = ((DataTable)source).DefaultView;
-            if (dv == null && source is DataSet && ((DataSet)source).Tables.Count > 0)
-            {
-                DataSet ds = (DataSet)source;
-                DataTable t = string.IsNullOrEmpty(GridControl.DataMember) ? ds.Tables[0] : ds.Tables[GridControl.DataMember];
-                dv = t == null ? null : t.DefaultView;
-            }
             if (list != null) list.ListChanged -= List_ListChanged;
             list = dv;
             if (list != null)
@@ -464,9 +409,11 @@ namespace DevExpress.XtraGrid.Views.Base
                     dc.ReadOnly = !IsEditable(c);
                     if (c.Width > 0) dc.Width = c.Width;
                     if (c.AppearanceCell.Font != null) dc.DefaultCellStyle.Font = c.AppearanceCell.Font;
+                    if (c.AppearanceHeader.Font != null) dc.HeaderCell.Style.Font = c.AppearanceHeader.Font;
                     dgv.Columns.Add(dc);
                     if (c == sortColumn) dc.HeaderCell.SortGlyphDirection = sortDescending ? SortOrder.Descending : SortOrder.Ascending;
                 }
+                ApplyFonts();
                 SyncRows();
             }
             finally
@@ -474,6 +421,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 syncing = false;
             }
             OnLayoutChanged();
+        }
+
+        // Row height and header height follow the fonts (set before the rows are made).
+        internal virtual void ApplyFonts()
+        {
         }
 
         // Makes the grid's row count follow the list and puts its current cell on the focused row.
@@ -558,7 +510,7 @@ namespace DevExpress.XtraGrid.Views.Base
             GridView gv = this as GridView;
             if (list == null || columnIndex < 0 || (gv != null && !gv.OptionsCustomization.AllowSort)) return;
             GridColumn c = GridControl.Dgv.Columns[columnIndex].Tag as GridColumn;
-            if (c == null || !c.OptionsColumn.AllowSort || !list.Table.Columns.Contains(c.FieldName)) return;
+            if (c == null || !list.Table.Columns.Contains(c.FieldName)) return;
             sortDescending = sortColumn == c && !sortDescending;
             sortColumn = c;
             foreach (DataGridViewColumn dc in GridControl.Dgv.Columns)
@@ -706,7 +658,7 @@ namespace DevExpress.XtraGrid.Views.Base
                         return string.Format(string.IsNullOrEmpty(fmt) ? "{0}" : fmt, DataRowCount);
                     case SummaryItemType.Sum:
                         decimal sum = 0;
-                        string field = string.IsNullOrEmpty(s.FieldName) ? c.FieldName : s.FieldName;
+                        string field = c.FieldName;
                         if (list != null && list.Table.Columns.Contains(field))
                         {
                             foreach (DataRowView r in rows)
@@ -733,7 +685,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum DrawFocusRectStyle { CellFocus, RowFocus }
 
     public class GridOptionsView
     {
@@ -776,14 +728,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public bool AllowCellMerge { get; set; }
-        public bool ShowIndicator { get; set; } = true;
     }
 
     public class GridOptionsCustomization
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowColumnMoving { get; set; } = true;
     }
 
     public class GridOptionsMenu
@@ -799,7 +749,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool MultiSelect { get; set; }
     }
 
     public class GridOptionsPrint
@@ -811,8 +760,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
     }
 
     // The table view of a GridControl.
@@ -843,9 +790,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.FilterPanel.Visible = OptionsView.ShowAutoFilterRow;
             if (OptionsView.ShowAutoFilterRow) BuildFilterRow();
             DataGridView dgv = grid.Dgv;
-            dgv.RowHeadersVisible = OptionsView.ShowIndicator;
-            if (Appearance.Row.Font != null) dgv.DefaultCellStyle.Font = Appearance.Row.Font;
-            if (Appearance.HeaderPanel.Font != null) dgv.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
             dgv.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (OptionsView.ColumnAutoWidth)
             {
@@ -907,6 +851,25 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        internal override void ApplyFonts()
+        {
+            DataGridView dgv = GridControl.Dgv;
+            if (Appearance.Row.Font != null) dgv.DefaultCellStyle.Font = Appearance.Row.Font;
+            if (Appearance.HeaderPanel.Font != null) dgv.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
+            int rowHeight = (dgv.DefaultCellStyle.Font ?? dgv.Font).Height;
+            foreach (DataGridViewColumn dc in dgv.Columns)
+            {
+                if (dc.DefaultCellStyle.Font != null) rowHeight = Math.Max(rowHeight, dc.DefaultCellStyle.Font.Height);
+            }
+            dgv.RowTemplate.Height = Math.Max(22, rowHeight + 8);
+            int headerHeight = (dgv.ColumnHeadersDefaultCellStyle.Font ?? dgv.Font).Height;
+            foreach (DataGridViewColumn dc in dgv.Columns)
+            {
+                if (dc.HeaderCell.Style.Font != null) headerHeight = Math.Max(headerHeight, dc.HeaderCell.Style.Font.Height);
+            }
+            dgv.ColumnHeadersHeight = Math.Max(23, headerHeight + 8);
+        }
+
         // Where a point (in the grid control's coordinates) falls.
         public GridHitInfo CalcHitInfo(Point pt)
         {
@@ -917,13 +880,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (IsValidRowHandle(ht.RowIndex) && (ht.Type == DataGridViewHitTestType.Cell || ht.Type == DataGridViewHitTestType.RowHeader))
             {
                 hi.InRow = true;
-                hi.InRowCell = ht.Type == DataGridViewHitTestType.Cell;
                 hi.RowHandle = ht.RowIndex;
-            }
-            if (ht.ColumnIndex >= 0)
-            {
-                hi.Column = grid.Dgv.Columns[ht.ColumnIndex].Tag as GridColumn;
-                hi.InColumn = ht.Type == DataGridViewHitTestType.ColumnHeader;
             }
             return hi;
         }
@@ -990,10 +947,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             XlsxWriter.Write(filePath, sheet, header, rows);
         }
 
-        public void ExportToXlsx(string filePath)
-        {
-            ExportToXlsx(filePath, null);
-        }
     }
 }
 
@@ -1002,9 +955,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     public class GridHitInfo
     {
         public bool InRow { get; internal set; }
-        public bool InRowCell { get; internal set; }
-        public bool InColumn { get; internal set; }
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
-        public DevExpress.XtraGrid.Columns.GridColumn Column { get; internal set; }
     }
 }

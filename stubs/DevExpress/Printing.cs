@@ -11,7 +11,7 @@ namespace DevExpress.XtraPrinting
 {
     public enum TextExportMode { Value, Text }
 
-    public enum XlsxExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
+    public enum XlsxExportMode { SingleFile, SingleFilePageByPage }
 
     public class XlsxExportOptions
     {

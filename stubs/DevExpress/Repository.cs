@@ -15,9 +15,9 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, OK, Plus, Minus, Ellipsis, Redo, Undo, Combo, Delete, Search, Clear }
+    public enum ButtonPredefines { Ellipsis, Combo }
 
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum TextEditStyles { Standard, DisableTextEditor }
 
     public class EditorButton
     {
@@ -41,48 +41,14 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    // Items of a ComboBoxEdit; the editor hears of every change.
     public class ComboBoxItemCollection : Collection<object>
     {
-        internal event EventHandler Changed;
-
-        public void AddRange(object[] items)
-        {
-            foreach (object item in items)
-            {
-                Add(item);
-            }
-        }
-
-        protected override void InsertItem(int index, object item)
-        {
-            base.InsertItem(index, item);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void SetItem(int index, object item)
-        {
-            base.SetItem(index, item);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
     }
 }
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, Numeric, RegEx }
 
     public class MaskProperties
     {
@@ -95,7 +61,7 @@ namespace DevExpress.XtraEditors.Mask
 namespace DevExpress.XtraEditors.Repository
 {
     // Settings of an editor. An editor's Properties is one of these; a grid column's ColumnEdit too.
-    // Events raised by an editor are also raised here, with the editor as sender.
+    // KeyDown raised by an editor is also raised here, with the editor as sender.
     public class RepositoryItem : Component, ISupportInitialize
     {
         private bool readOnly;
@@ -113,12 +79,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public event KeyEventHandler KeyDown;
-        public event KeyEventHandler KeyUp;
-        public event KeyPressEventHandler KeyPress;
-        public event EventHandler EditValueChanged;
 
-        // Set by the editor that owns these settings (null for items used in grid columns).
-        internal BaseEdit OwnerEdit { get; set; }
         internal event EventHandler PropertiesChanged;
 
         protected void OnPropertiesChanged()
@@ -129,21 +90,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseKeyDown(object sender, KeyEventArgs e)
         {
             KeyDown?.Invoke(sender, e);
-        }
-
-        internal void RaiseKeyUp(object sender, KeyEventArgs e)
-        {
-            KeyUp?.Invoke(sender, e);
-        }
-
-        internal void RaiseKeyPress(object sender, KeyPressEventArgs e)
-        {
-            KeyPress?.Invoke(sender, e);
-        }
-
-        internal void RaiseEditValueChanged(object sender, EventArgs e)
-        {
-            EditValueChanged?.Invoke(sender, e);
         }
 
         // Text shown for a value (grid cells, editors).
@@ -189,8 +135,6 @@ namespace DevExpress.XtraEditors.Repository
             set { nullText = value ?? ""; OnPropertiesChanged(); }
         }
 
-        public char PasswordChar { get; set; }
-        public CharacterCasing CharacterCasing { get; set; }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit

@@ -40,12 +40,6 @@ namespace DevExpress.XtraTab
             }
         }
 
-        public int SelectedTabPageIndex
-        {
-            get { return SelectedIndex; }
-            set { SelectedIndex = value; }
-        }
-
         public void BeginInit()
         {
         }

@@ -6,9 +6,9 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { True, False, Default }
+    public enum DefaultBoolean { Default, True, False }
 
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None, Numeric, DateTime }
 
     public enum HorzAlignment { Default, Near, Center, Far }
 
@@ -56,7 +56,6 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseTextOptions { get; set; }
     }
 
     public class TextOptions
@@ -118,15 +117,6 @@ namespace DevExpress.Utils
             Refresh();
         }
 
-        public WaitDialogForm(string caption) : this(caption, "")
-        {
-        }
-
-        public string Caption
-        {
-            get { return lblCaption.Text; }
-            set { lblCaption.Text = value; lblCaption.Refresh(); }
-        }
     }
 }
 
@@ -142,10 +132,10 @@ namespace DevExpress.Utils.Menu
 namespace DevExpress.Utils.Drawing
 {
     // Only named by a using directive in the screens.
-    public enum ObjectState { Normal, Hot, Pressed, Disabled, Selected }
+    public enum ObjectState { Normal }
 }
 
 namespace DevExpress.Data
 {
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum SummaryItemType { None, Sum, Count, Custom }
 }
