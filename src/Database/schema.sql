@@ -24,7 +24,7 @@ CREATE TABLE EWS_Out_OrderMaster
     ExpressCode VARCHAR(50) NULL,
     ShortAddress NVARCHAR(100) NULL,
     ISCNPrint BIT NULL,
-    PrintData NVARCHAR(4000) NULL,
+    PrintData NVARCHAR(MAX) NULL,
     TemplateURL VARCHAR(500) NULL
 );
 
@@ -233,7 +233,7 @@ CREATE TABLE WMS_Set_Config
     Type INT NOT NULL,
     Operator VARCHAR(50) NULL,
     TypeName NVARCHAR(100) NULL,
-    Condition NVARCHAR(4000) NULL,
+    Condition NVARCHAR(MAX) NULL,
     Remark NVARCHAR(200) NULL,
     ModifyDTM DATETIME NULL
 );
@@ -245,7 +245,7 @@ CREATE TABLE Bas_CustomPrintTemplate
     ModuleCode VARCHAR(50) NOT NULL,
     TemplateID VARCHAR(50) NOT NULL,
     TemplateName NVARCHAR(100) NOT NULL,
-    TemplateContent NVARCHAR(4000) NULL,
+    TemplateContent NVARCHAR(MAX) NULL,
     AllowUsed BIT NOT NULL
 );
 

@@ -14,7 +14,7 @@ namespace FrmPUB
     /// Only Refresh is wired here, to BtnRefresh_ItemClick: the screens wire the other buttons
     /// and the audit menu items themselves, so a job runs once per click.
     /// BtnAudit drops down AuditMenu (barMenuAudit, barCancelAudit); the same menu is the
-    /// right-click menu of pnlMaster while BtnAudit is shown.
+    /// right-click menu of pnlMaster (and the grids in it) while BtnAudit is shown.
     /// </summary>
     public class FrmGeneralBase : FrmBase
     {
@@ -39,7 +39,6 @@ namespace FrmPUB
         protected ImageList HKToolImageList;
         protected Panel pnlTop;
         protected Panel pnlMaster;
-        private ContextMenuStrip pnlMasterMenu;
 
         /// <summary>The function code of the screen.</summary>
         protected string FormModuleCode = "";
@@ -47,6 +46,7 @@ namespace FrmPUB
         public FrmGeneralBase()
         {
             InitializeComponent();
+            HookRightClick(pnlMaster);
         }
 
         /// <summary>Sets up the screen's controls; the screens call it from Form_Load.</summary>
@@ -112,13 +112,26 @@ namespace FrmPUB
         }
 
         /// <summary>
-        /// A right click in pnlMaster (or in a grid inside it) opens AuditMenu at the mouse
-        /// instead of the panel's own menu, while BtnAudit is shown and enabled.
+        /// Listens to the mouse of the control and of every control put inside it, now or later,
+        /// so that a right click anywhere in pnlMaster (a grid included) reaches pnlMaster_MouseUp.
         /// </summary>
-        private void pnlMasterMenu_Opening(object sender, CancelEventArgs e)
+        private void HookRightClick(Control control)
         {
-            e.Cancel = true;
-            if (BtnAudit.Visibility == BarItemVisibility.Always && BtnAudit.Enabled)
+            control.MouseUp += new MouseEventHandler(pnlMaster_MouseUp);
+            control.ControlAdded += delegate (object sender, ControlEventArgs e) { HookRightClick(e.Control); };
+            foreach (Control child in control.Controls)
+            {
+                HookRightClick(child);
+            }
+        }
+
+        /// <summary>
+        /// A right click in pnlMaster opens AuditMenu at the mouse, while BtnAudit is shown and
+        /// enabled.
+        /// </summary>
+        private void pnlMaster_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right && BtnAudit.Visibility == BarItemVisibility.Always && BtnAudit.Enabled)
             {
                 AuditMenu.ShowPopup(Control.MousePosition);
             }
@@ -154,7 +167,6 @@ namespace FrmPUB
             this.HKToolImageList = new ImageList(this.components);
             this.pnlTop = new Panel();
             this.pnlMaster = new Panel();
-            this.pnlMasterMenu = new ContextMenuStrip(this.components);
             ((ISupportInitialize)(this.barManager1)).BeginInit();
             ((ISupportInitialize)(this.AuditMenu)).BeginInit();
             ((ISupportInitialize)(this.ExcelImportMenu)).BeginInit();
@@ -314,15 +326,9 @@ namespace FrmPUB
             // 
             // pnlMaster
             // 
-            this.pnlMaster.ContextMenuStrip = this.pnlMasterMenu;
             this.pnlMaster.Dock = DockStyle.Fill;
             this.pnlMaster.Name = "pnlMaster";
             this.pnlMaster.TabIndex = 2;
-            // 
-            // pnlMasterMenu
-            // 
-            this.pnlMasterMenu.Name = "pnlMasterMenu";
-            this.pnlMasterMenu.Opening += new CancelEventHandler(this.pnlMasterMenu_Opening);
             // 
             // FrmGeneralBase
             // 

@@ -63,6 +63,10 @@ namespace FrmEWMS.StorerAdjust
             this.txtStorerCode.KeyPress += txtStorerCode_KeyPress;
             this.txtBarCode.KeyPress += txtBarCode_KeyPress;
 
+            //快捷键
+            this.KeyPreview = true;
+            this.KeyDown += Form_KeyDown;
+
             //导出Grid菜单事件注册
             InitGridMenu();
 
