@@ -1,15 +1,4 @@
-using System;
 using System.Windows.Forms;
-
-namespace HK.Controls
-{
-    /// <summary>
-    /// Passed to LookUpClose when the user has closed a lookup with a choice.
-    /// </summary>
-    public class LookUpEventArgs : EventArgs
-    {
-    }
-}
 
 namespace HK.Controls.LookUpControl
 {

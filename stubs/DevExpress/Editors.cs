@@ -27,7 +27,8 @@ namespace DevExpress.XtraEditors
     }
 
     // Base of the editors: a value (EditValue) shown by an inner WinForms control, and settings
-    // (Properties). Events of the inner control are raised on the editor and on its Properties.
+    // (Properties). Key events of the inner control are raised on the editor (KeyDown also on its
+    // Properties), with the same event args, so Handled reaches the inner control.
     public class BaseEdit : Control
     {
         private readonly RepositoryItem properties;
@@ -151,10 +152,27 @@ namespace DevExpress.XtraEditors
             get { return (RepositoryItemTextEdit)base.Properties; }
         }
 
+        // Setting the text sets EditValue too (to the text, or what it parses to), even when the
+        // text does not change.
         public override string Text
         {
             get { return box == null ? "" : box.Text; }
-            set { box.Text = value ?? ""; }
+            set
+            {
+                string text = value ?? "";
+                bool changed = box.Text != text;
+                showing = true;
+                try
+                {
+                    box.Text = text;
+                }
+                finally
+                {
+                    showing = false;
+                }
+                SetValueFromUser(ParseText(text));
+                if (changed) OnTextChanged(EventArgs.Empty);
+            }
         }
 
         public void SelectAll()
@@ -175,10 +193,12 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue()
         {
+            string text = GetDisplayText(RawValue);
+            if (box.Text == text) return;
             showing = true;
             try
             {
-                box.Text = GetDisplayText(RawValue);
+                box.Text = text;
             }
             finally
             {
@@ -234,6 +254,7 @@ namespace DevExpress.XtraEditors
     public class PopupBaseEdit : TextEdit
     {
         protected readonly Button dropButton;
+        private ToolStripDropDown drop;
 
         protected PopupBaseEdit(RepositoryItemButtonEdit properties) : base(properties)
         {
@@ -275,8 +296,6 @@ namespace DevExpress.XtraEditors
         {
             get { return Properties.TextEditStyle != TextEditStyles.Standard; }
         }
-
-        private ToolStripDropDown drop;
 
         // Opens the drop-down under the editor.
         public virtual void ShowPopup()
