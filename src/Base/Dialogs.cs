@@ -146,7 +146,6 @@ namespace FrmEWMS.Base
             AddColumn("SizeName", "尺码", 80);
             AddColumn("BarCode", "条码", 150);
             grdMaterial.CellDoubleClick += new DataGridViewCellEventHandler(grdMaterial_CellDoubleClick);
-            grdMaterial.KeyDown += new KeyEventHandler(grdMaterial_KeyDown);
             Controls.Add(grdMaterial);
             Dialogs.PlaceButtons(this, grdMaterial.Right + 12, grdMaterial.Bottom + 10);
 
@@ -202,13 +201,14 @@ namespace FrmEWMS.Base
             }
         }
 
-        private void grdMaterial_KeyDown(object sender, KeyEventArgs e)
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (e.KeyCode == Keys.Enter)
+            if (keyData == Keys.Enter && ActiveControl == grdMaterial)
             {
                 Choose();
-                e.Handled = true;
+                return true;
             }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void grdMaterial_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

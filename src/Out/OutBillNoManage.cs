@@ -142,6 +142,7 @@ namespace FrmEWMS.Out
             BtnDelete.Caption = "删除出货单";
 
             gvPickDetail.FocusedRowChanged += gvPickDetail_FocusedRowChanged;
+            pluStockID.plu.LookUpClose += pluStockID_LookUpClose;
 
             //初始化状态集合
             string strSQL1 = string.Format("SELECT StockID,StockCode,StockName FROM dbo.vwWMS_Stock WHERE CompanyID = '{0}' ", SqlQuote(SysParam.Company));

@@ -27,8 +27,6 @@ namespace FastReport
         public string DataSource { get; set; }
 
         public List<Base> Objects { get; } = new List<Base>();
-
-        public List<BandBase> Bands { get; } = new List<BandBase>();
     }
 }
 

@@ -68,11 +68,6 @@ namespace FastReport
                 {
                     item = new Barcode.BarcodeObject();
                 }
-                else if (child.Name.LocalName.EndsWith("Band"))
-                {
-                    band.Bands.Add(ReadBand(child));
-                    continue;
-                }
                 else
                 {
                     continue;
@@ -167,62 +162,46 @@ namespace FastReport
             StringBuilder sb = new StringBuilder();
             sb.Append("Template: ").Append(templateName).Append('\n');
             sb.Append("Printer: ").Append(printer).Append('\n');
-            Dictionary<string, DataRow> current = new Dictionary<string, DataRow>(StringComparer.OrdinalIgnoreCase);
             foreach (BandBase band in bands)
             {
-                RenderBand(band, current, sb);
+                if (string.IsNullOrEmpty(band.DataSource))
+                {
+                    foreach (Base item in band.Objects)
+                    {
+                        sb.Append(Fill(item, null)).Append('\n');
+                    }
+                    continue;
+                }
+                // A data band gives one line for each row of its table.
+                if (!data.Tables.Contains(band.DataSource))
+                {
+                    continue;
+                }
+                foreach (DataRow row in data.Tables[band.DataSource].Rows)
+                {
+                    List<string> line = new List<string>();
+                    foreach (Base item in band.Objects)
+                    {
+                        line.Add(Fill(item, row));
+                    }
+                    sb.Append(string.Join("  ", line)).Append('\n');
+                }
             }
             return sb.ToString();
         }
 
-        void RenderBand(BandBase band, Dictionary<string, DataRow> current, StringBuilder sb)
+        string Fill(Base item, DataRow bandRow)
         {
-            if (string.IsNullOrEmpty(band.DataSource))
-            {
-                foreach (Base item in band.Objects)
-                {
-                    sb.Append(Fill(item, current)).Append('\n');
-                }
-                foreach (BandBase child in band.Bands)
-                {
-                    RenderBand(child, current, sb);
-                }
-                return;
-            }
-            // A detail band repeats once for each row of its table.
-            DataTable table = data.Tables.Contains(band.DataSource) ? data.Tables[band.DataSource] : null;
-            if (table == null)
-            {
-                return;
-            }
-            foreach (DataRow row in table.Rows)
-            {
-                current[table.TableName] = row;
-                List<string> line = new List<string>();
-                foreach (Base item in band.Objects)
-                {
-                    line.Add(Fill(item, current));
-                }
-                sb.Append(string.Join("  ", line)).Append('\n');
-                foreach (BandBase child in band.Bands)
-                {
-                    RenderBand(child, current, sb);
-                }
-            }
-            current.Remove(table.TableName);
-        }
-
-        string Fill(Base item, Dictionary<string, DataRow> current)
-        {
-            string text = Expression.Replace(item.Text, m => Value(m.Groups[1].Value, m.Groups[2].Value, current));
+            string text = Expression.Replace(item.Text, m => Value(m.Groups[1].Value, m.Groups[2].Value, bandRow));
             return item is Barcode.BarcodeObject ? item.Name + ": " + text : text;
         }
 
         /// <summary>
-        /// The field of the table's current row (the band's row, else its first row). A table that
-        /// was not registered gives empty text; an unknown field of a registered table is an error.
+        /// The field of the band's row when it is of that table, else of the table's first row. A
+        /// table that was not registered gives empty text; an unknown field of a registered table
+        /// is an error.
         /// </summary>
-        string Value(string tableName, string field, Dictionary<string, DataRow> current)
+        string Value(string tableName, string field, DataRow bandRow)
         {
             if (!data.Tables.Contains(tableName))
             {
@@ -233,8 +212,8 @@ namespace FastReport
             {
                 throw new Exception("Report " + templateName + ": " + tableName + "." + field + " not found");
             }
-            DataRow row;
-            if (!current.TryGetValue(tableName, out row))
+            DataRow row = bandRow != null && bandRow.Table == table ? bandRow : null;
+            if (row == null)
             {
                 if (table.Rows.Count == 0)
                 {
