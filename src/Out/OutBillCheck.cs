@@ -675,10 +675,9 @@ namespace FrmEWMS.Out
 
                     foreach (string printname in sc)
                     {
-                        // Installed printer names are lowercased and trimmed before comparison,
-                        // but the configured name is not. A configured name with capitals never
-                        // matches, and the report keeps its default printer.
-                        if (printname.ToLower().Trim() == printer)
+                        // Both names are lowercased and trimmed before comparison, so the
+                        // configured printer is chosen whatever its capitals.
+                        if (printname.ToLower().Trim() == printer.ToLower().Trim())
                         {
                             report.PrintSettings.Printer = printer;
                         }

@@ -394,7 +394,8 @@ namespace FrmEWMS.Out
                 }
             }
             // The notice is sent on a background worker so printing is not delayed. Bw_DoWork
-            // passes outBillID, and this method never assigns that field.
+            // passes outBillID, the order of the checked line.
+            outBillID = dtdetail.Rows[0]["OutBillID"].ToString();
             BackgroundWorker bw = new BackgroundWorker();
             bw.DoWork += new DoWorkEventHandler(Bw_DoWork);
             bw.RunWorkerAsync(this);
@@ -550,11 +551,9 @@ namespace FrmEWMS.Out
                         System.Drawing.Printing.PrinterSettings.StringCollection printers = System.Drawing.Printing.PrinterSettings.InstalledPrinters;
                         foreach (string prn in printers)
                         {
-                            // The printer name in the list is lowercased and trimmed before
-                            // comparing, but the configured name is not. So a configured name with
-                            // capitals or spaces never matches, and the report keeps its own
-                            // printer.
-                            if (prn.ToLower().Trim() == OutCheckPrinterTo)
+                            // Both names are lowercased and trimmed before comparing, so the
+                            // configured printer is chosen whatever its capitals or spaces.
+                            if (prn.ToLower().Trim() == OutCheckPrinterTo.ToLower().Trim())
                             {
                                 rp.PrintSettings.Printer = OutCheckPrinterTo;
                             }

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraEditors.DXErrorProvider): the screens only name
-// the namespace; this holds the error provider component it is known for, on the WinForms one.
+// the namespace (written from that caller); it holds the error provider component, on the WinForms one.
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.DXErrorProvider

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (namespaces DevExpress.XtraGrid.Columns and DevExpress.XtraGrid): grid columns,
-// their options, summary items and the column collection, as the project's screens use them.
+// their options, summary items and the column collection, written from the project's callers.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,8 @@
 // Stand-in for DevExpress (namespaces DevExpress.XtraGrid.Views.Base, DevExpress.XtraGrid.Views.Grid,
-// DevExpress.XtraGrid.Views.Grid.ViewInfo): the grid views. A row handle is the index of the row in
-// the bound DataView as shown; the view reads and writes the rows of that DataView. Written from the
-// project's callers.
+// DevExpress.XtraGrid.Views.Grid.ViewInfo): the grid views. A row handle is the index of a row as
+// shown: the bound DataView's rows less those hidden by the auto-filter row, in the order of a
+// header-click sort (the DataView itself is left as it is). The view reads and writes the rows of
+// that DataView. Written from the project's callers.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
