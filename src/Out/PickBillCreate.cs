@@ -165,6 +165,9 @@ namespace FrmEWMS.Out
             this.grdHot.Click += new EventHandler(grdHot_Click);
             this.grdMul.Click += new EventHandler(grdMul_Click);
             this.grdSingle.Click += new EventHandler(grdSingle_Click);
+            gvHot.FocusedRowChanged += gvHot_FocusedRowChanged;
+            gvSingle.FocusedRowChanged += gvSingle_FocusedRowChanged;
+            gvMul.FocusedRowChanged += gvMul_FocusedRowChanged;
             // The last used choices are restored here and saved again on every creation run.
             chkIsGetWayCodeAuto.Checked = UserPre.GetBoolean(UserPre.Pre.IsGetWayCodeAuto);
             chkPrintOutBill.Checked = UserPre.GetBoolean(UserPre.Pre.IsSimpleBillNeedPrint); ;
@@ -668,6 +671,15 @@ namespace FrmEWMS.Out
             DataSet dsResult = objExpandBase.ExecEspecialOperate2("GetPickPrintData", new string[] {SysParam.Company, this.stockid, "1", wavebillno, "", "", "", "" }, dsInput);
             if (dsResult != null && dsResult.Tables.Count > 0)
             {
+                // Taken before the grids are bound: binding focuses their first row, whose lines
+                // come from dtdetail. With any other table count, dtdetail stays the empty table
+                // above, and dtout and dtMaster keep their earlier contents.
+                if (dsResult.Tables.Count == 6)
+                {
+                    dtdetail = dsResult.Tables[3];
+                    dtout = dsResult.Tables[4];
+                    dtMaster = dsResult.Tables[5];
+                }
                 if (dsResult.Tables[0] != null && dsResult.Tables[0].Rows.Count > 0)  //爆款
                 {
                     grdHot.DataSource = dsResult.Tables[0];
@@ -682,14 +694,6 @@ namespace FrmEWMS.Out
                 {
                     grdMul.DataSource = dsResult.Tables[2];
                     gvMul.BestFitColumns();
-                }
-                // With any other table count, dtdetail stays the empty table above, and dtout and
-                // dtMaster keep their earlier contents.
-                if (dsResult.Tables.Count == 6)
-                {
-                    dtdetail = dsResult.Tables[3];
-                    dtout = dsResult.Tables[4];
-                    dtMaster = dsResult.Tables[5];
                 }
             }
         }

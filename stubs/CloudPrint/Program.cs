@@ -36,6 +36,7 @@ namespace CloudPrint
             Directory.CreateDirectory(SpoolRoot);
 
             WebSocketServer server = new WebSocketServer("ws://127.0.0.1:13528");
+            server.ReuseAddress = true;
             server.AddWebSocketService<PrintService>("/");
             server.Start();
             Console.WriteLine("cloud print component on ws://127.0.0.1:13528, spool " + SpoolRoot);

@@ -441,5 +441,15 @@ namespace DevExpress.XtraBars
         public void EndInit()
         {
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && strip != null)
+            {
+                strip.Dispose();
+                strip = null;
+            }
+            base.Dispose(disposing);
+        }
     }
 }

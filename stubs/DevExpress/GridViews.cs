@@ -176,11 +176,10 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return focusedRowHandle; }
             set
             {
+                // A handle below 0 leaves no row focused; one past the end focuses the last row.
                 int h = value;
-                if (DataRowCount == 0) h = GridControl.InvalidRowHandle;
+                if (DataRowCount == 0 || h < 0) h = GridControl.InvalidRowHandle;
                 else if (h >= DataRowCount) h = DataRowCount - 1;
-                else if (h < 0) h = 0;
-                if (value == GridControl.InvalidRowHandle) h = GridControl.InvalidRowHandle;
                 SetFocusedRow(h, true);
             }
         }
@@ -459,7 +458,11 @@ namespace DevExpress.XtraGrid.Views.Base
             syncing = true;
             try
             {
-                if (IsValidRowHandle(focusedRowHandle) && dgv.Columns.Count > 0 && focusedRowHandle < dgv.RowCount)
+                if (!IsValidRowHandle(focusedRowHandle))
+                {
+                    if (dgv.CurrentCell != null) dgv.CurrentCell = null;
+                }
+                else if (dgv.Columns.Count > 0 && focusedRowHandle < dgv.RowCount)
                 {
                     int col = dgv.CurrentCell != null ? dgv.CurrentCell.ColumnIndex : 0;
                     if (dgv.CurrentCell == null || dgv.CurrentCell.RowIndex != focusedRowHandle)
