@@ -50,6 +50,30 @@ namespace FrmEWMS.Tests
         }
 
         [Fact]
+        public void Search_filters_by_status_carrier_and_missing_waybill()
+        {
+            Order(1, 0, "SF");
+            Order(2, 5, "SF", "W2");
+            Order(3, 5, "ZTO");
+            OnUi(() =>
+            {
+                form = Open(new OrderBillManage());
+                var status = Get<FrmEWMS.UC.PopupLookUpEdit>(form, "pluWmsStatus").plu;
+                status.IDValue = status.CodeValue = "5";
+                Search();
+                Assert.Equal(new[] { "T2", "T3" }, Rows().Cast<DataRowView>().Select(r => r["OrderBillNo"].ToString()).OrderBy(x => x));
+                var carrier = Get<FrmEWMS.UC.PopupLookUpEdit>(form, "pluLogisticsID").plu;
+                carrier.IDValue = carrier.CodeValue = "SF;YTO";
+                Search();
+                Assert.Equal(new[] { "T2" }, Rows().Cast<DataRowView>().Select(r => r["OrderBillNo"].ToString()));
+                status.IDValue = status.CodeValue = "";
+                Get<CheckEdit>(form, "chkWay1").Checked = true;
+                Search();
+                Assert.Equal(new[] { "T1" }, Rows().Cast<DataRowView>().Select(r => r["OrderBillNo"].ToString()));
+            });
+        }
+
+        [Fact]
         public void Search_refuses_an_empty_pay_time()
         {
             OnUi(() =>

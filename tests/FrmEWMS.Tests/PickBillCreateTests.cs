@@ -15,6 +15,7 @@ namespace FrmEWMS.Tests
     public class PickBillCreateTests : TestBase
     {
         PickBillCreate form;
+        string singleBillQty = "10";
 
         /// <summary>
         /// Orders 1 and 2: one piece of SKU1 each (hot with 2 orders per SKU), order 3: SKU1 and
@@ -52,12 +53,12 @@ namespace FrmEWMS.Tests
             Call(Field<SimpleButton>(button), "OnClick", EventArgs.Empty);
         }
 
-        /// <summary>Makes a wave from the orders with hot 2 SKU orders, 10 single and 10 multi orders a bill, in area A1.</summary>
+        /// <summary>Makes a wave from the orders with hot 2 SKU orders, singleBillQty single and 10 multi orders a bill, in area A1.</summary>
         void Create(params Action<Form>[] answers)
         {
             form = form ?? Open(new PickBillCreate());
             Text("txtHotSKUQty").txt.EditValue = "2";
-            Text("txtSingleBillQty").txt.EditValue = "10";
+            Text("txtSingleBillQty").txt.EditValue = singleBillQty;
             Text("txtMulBillQty").txt.EditValue = "10";
             Lookup("pluHotSubareaID").IDValue = "A1";
             Lookup("pluSubareaID").IDValue = "A1";
@@ -134,6 +135,21 @@ namespace FrmEWMS.Tests
             Assert.Equal(new[] { "生成拣货工单成功", "是否查看库存不足订单" }, Messages);
             Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { Status(1), Status(2), Status(3), Status(4) });
             Assert.True(UserPre.GetBoolean(UserPre.Pre.IsSimpleBillNeedPrint));
+        }
+
+        [Fact]
+        public void Create_without_hot_bills_puts_one_piece_orders_in_single_bills_of_the_given_size()
+        {
+            OnUi(() =>
+            {
+                form = Open(new PickBillCreate());
+                Field<CheckEdit>("chkHot").Checked = false;
+                singleBillQty = "1";
+                Create(f => f.DialogResult = DialogResult.OK, f => f.DialogResult = DialogResult.No);
+                Assert.Null(Grid("grdHot"));
+                Assert.Equal(new[] { 1, 1 }, Grid("grdSingle").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["BillQty"])));
+                Assert.DoesNotContain("M", Grid("grdSingle").Rows[0]["PickBillNo"].ToString());
+            });
         }
 
         [Fact]
