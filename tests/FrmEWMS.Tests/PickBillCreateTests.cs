@@ -303,20 +303,11 @@ namespace FrmEWMS.Tests
             {
                 form = Open(new PickBillCreate());
                 Create(f => f.DialogResult = DialogResult.OK, f => f.DialogResult = DialogResult.Yes);
-                Answers.Enqueue(f =>
-                {
-                    All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    All(f).OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("保存")).PerformClick();
-                });
+                Answers.Enqueue(SaveAs(file));
                 Press("btnExcel");
             });
             Assert.Equal("导出成功", Messages.Last());
             Assert.Contains("xl/worksheets/sheet1.xml", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(file)));
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control c)
-        {
-            return new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(All));
         }
 
         [Fact]

@@ -126,21 +126,12 @@ namespace FrmEWMS.Tests
                 var cells = Get<GridControl>(form, "grdDetail").Controls.OfType<DataGridView>().Single();
                 var at = cells.GetCellDisplayRectangle(1, 0, false);
                 Call(cells, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, at.X + 2, at.Y + 2, 0));
-                Answers.Enqueue(f =>
-                {
-                    f.Controls.OfType<Control>().SelectMany(All).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    f.Controls.OfType<Control>().SelectMany(All).OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("保存")).PerformClick();
-                });
+                Answers.Enqueue(SaveAs(file));
                 Get<ContextMenuStrip>(form, "GridMenu").Items[0].PerformClick();
             });
             string xlsx = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(file));
             Assert.StartsWith("PK", xlsx);
             Assert.Contains("xl/worksheets/sheet1.xml", xlsx);
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control c)
-        {
-            return new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(All));
         }
 
         class ScanForm : FrmEWMS_ScanBase
