@@ -79,7 +79,7 @@ namespace FrmEWMS.Base
             // Worker for the pick runs. Each pass handles at most one row while holding the lock.
             DataRow dr = null; int b = 0;
             // Each worker loops up to the full row count. Together the workers try more often than
-            // there are rows, and passes that find j at 0 wait instead.
+            // there are rows, and a pass that finds j at 0 ends the worker.
             int a = dtallP.Rows.Count; ;
             for (b = 0; b < a; b++)
             {
@@ -87,8 +87,6 @@ namespace FrmEWMS.Base
                 {
                     if (j > 0)                                //如果需要打印的数量大于0  
                     {
-                        // Wakes waiting workers so they recheck j once this worker releases the
-                        // lock.
                         Monitor.PulseAll(obj);                //将等待当前对象的所有线程队列全部释放 
                         // Always the first row, because every handled row is removed before the
                         // lock is released.
@@ -175,8 +173,8 @@ namespace FrmEWMS.Base
                     }
                     else
                     {
-                        // Released by the PulseAll of another worker, then loops again.
-                        Monitor.Wait(obj);                    //所有线程分离，除非调用Monitor.PulseAll  
+                        // Nothing is left to print and j never rises again, so this worker ends.
+                        break;
                     }
                 }
 
@@ -434,7 +432,7 @@ namespace FrmEWMS.Base
                     }
                     else
                     {
-                        Monitor.Wait(obj);                    //所有线程分离，除非调用Monitor.PulseAll  
+                        break;                                //没有待打印的行，线程结束
                     }
                 }
 

@@ -1,4 +1,5 @@
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -130,6 +131,25 @@ namespace FrmEWMS.Tests
             });
             Assert.Equal(new[] { "存在未确认波次状态的单据" }, Messages);
             Assert.DoesNotContain("PS1", Spooled("PickPrinter1"));
+        }
+
+        [Fact]
+        public void Print_over_two_pick_printers_prints_every_bill_and_ends_its_workers()
+        {
+            Order(4, 1, "SF", null, "M1", "S", 1);
+            PickBill("W2", "PM4", 2, 1, 4);
+            PrintSettings("PickDoc1", "PickPrinter1", "PickDoc2", "PickPrinter2", "PickMode1", "PICK01");
+            OnUi(() =>
+            {
+                Search();
+                Tick(gvMater, "PickBillNo", "PM2", "PM4");
+                Click(form, "BtnPrint");
+                Assert.True(WaitFor(() => Spooled("PickPrinter1").Contains("PM") && Spooled("PickPrinter2").Contains("PM")));
+                // Mono gives each thread's native name the managed one, so the workers ("xian0", ...) show here.
+                Assert.True(WaitFor(() => !Directory.GetDirectories("/proc/self/task").Any(t => File.ReadAllText(t + "/comm").StartsWith("xian"))));
+            });
+            string printed = Spooled("PickPrinter1") + Spooled("PickPrinter2");
+            Assert.True(printed.Contains("PM2") && printed.Contains("PM4"));
         }
 
         [Fact]
