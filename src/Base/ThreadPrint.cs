@@ -87,7 +87,6 @@ namespace FrmEWMS.Base
                 {
                     if (j > 0)                                //如果需要打印的数量大于0  
                     {
-                        Monitor.PulseAll(obj);                //将等待当前对象的所有线程队列全部释放 
                         // Always the first row, because every handled row is removed before the
                         // lock is released.
                         dr = dtallP.Rows[0];                  //获取待打印的首行  
@@ -400,7 +399,6 @@ namespace FrmEWMS.Base
                 {
                     if (j > 0)                                //如果需要打印的数量大于0  
                     {
-                        Monitor.PulseAll(obj);                //将等待当前对象的所有线程队列全部释放 
                         dr = dtdttailP.Rows[0];                  //获取待打印的首行  
                         // Same rotation as in Print: with three printers, j = 3, 2, 1 gives slots
                         // 0, 2, 1.
