@@ -48,6 +48,7 @@ namespace FrmEWMS.Base
             {
                 filePath = saveFileDialog.FileName;//The save name.
             }
+            saveFileDialog.Dispose();
             if (string.IsNullOrWhiteSpace(filePath))
             {
                 return;
@@ -75,7 +76,7 @@ namespace FrmEWMS.Base
             gvDetail.OptionsView.ShowFilterPanelMode = DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode.Never;//show filter，False
             gvDetail.OptionsView.ShowGroupPanel = false;//group
             gvDetail.OptionsMenu.EnableColumnMenu = false;//column menu
-            gvDetail.OptionsCustomization.AllowSort = true;
+            gvDetail.OptionsCustomization.AllowSort = allowSort;
             gvDetail.OptionsView.ShowFooter = true;
             gvDetail.OptionsNavigation.EnterMoveNextColumn = true;
             gvDetail.OptionsCustomization.AllowFilter = true;
@@ -84,10 +85,13 @@ namespace FrmEWMS.Base
 
 
 
-            gvDetail.Columns[0].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
-            gvDetail.Columns[0].SummaryItem.DisplayFormat = FrmPUB.FrmGetRes.GetInfo("RowCount");
-            gvDetail.Columns[1].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
-            gvDetail.Columns[1].SummaryItem.DisplayFormat = "{0:n0}";
+            if (gvDetail.Columns.Count >= 2)
+            {
+                gvDetail.Columns[0].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
+                gvDetail.Columns[0].SummaryItem.DisplayFormat = FrmPUB.FrmGetRes.GetInfo("RowCount");
+                gvDetail.Columns[1].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
+                gvDetail.Columns[1].SummaryItem.DisplayFormat = "{0:n0}";
+            }
             foreach (DevExpress.XtraGrid.Columns.GridColumn gcItem in gvDetail.Columns)
             {
                 gcItem.OptionsColumn.ReadOnly = true;

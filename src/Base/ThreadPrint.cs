@@ -162,9 +162,11 @@ namespace FrmEWMS.Base
                         }
                         catch (Exception exp)
                         {
-                            // The error is shown and the loop goes on. The row is not removed, so
-                            // it stays first for the next pass.
+                            // The error is shown and the loop goes on. The row is removed as well,
+                            // so the count stays in step with the rows left and the next row prints.
                             CommonCls.HKMessageBox.Show(exp.Message, FrmGetRes.GetInfo("formBaseTitle3"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                            dtallP.Rows.Remove(dr);
+                            dtallP.AcceptChanges();
                         }
                         // Sleeps while still holding the lock, so the other workers also wait
                         // these 100 ms.
@@ -202,6 +204,7 @@ namespace FrmEWMS.Base
                     report1.PrintSettings.Printer = printname;
                     report1.PrintSettings.ShowDialog = false;
                     report1.Print();
+                    report1.Dispose();
                     // Deleted after printing so temporary files do not pile up.
                     if (System.IO.File.Exists(printFile1))
                     {
@@ -254,6 +257,7 @@ namespace FrmEWMS.Base
             report2.PrintSettings.Printer = printname;
             report2.PrintSettings.ShowDialog = false;
             report2.Print();
+            report2.Dispose();
         }
 
         /// <summary>

@@ -363,9 +363,9 @@ namespace FrmEWMS.EWMS_Base
         {
             try
             {
-                // Convert.ToInt32 on a string needs an integer literal: "3.7" throws and gives 0,
-                // not 4. Null gives 0 with no exception.
-                return Convert.ToInt32(str);
+                // Rounds half away from zero, as ToIntStr does: "3.7" gives 4 and "2.5" gives 3.
+                // Null gives 0 with no exception; unparsable input gives 0.
+                return (int)Math.Round(Convert.ToDouble(str), MidpointRounding.AwayFromZero);
             }
             catch
             {

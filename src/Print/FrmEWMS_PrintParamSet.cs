@@ -217,13 +217,13 @@ namespace FrmEWMS.Print
                    
                         vKeyCode = xtraTabPage2.Controls[i].Name;
                         vKeyCode = vKeyCode.Remove(0, 3);
-                        // Reset for each control so labels and an unset lookup store an empty
-                        // value.
+                        // Reset for each control so labels and an unset lookup (null, or the "-1"
+                        // that loading gives an empty one) store an empty value.
                         vKeyValue = "";
                         if (xtraTabPage2.Controls[i].GetType() == typeof(DevExpress.XtraEditors.GridLookUpEdit))
                         {
                             DevExpress.XtraEditors.GridLookUpEdit chooseData = (DevExpress.XtraEditors.GridLookUpEdit)xtraTabPage2.Controls[i];
-                            if (chooseData.EditValue != null)
+                            if (chooseData.EditValue != null && chooseData.EditValue.ToString() != "-1")
                             {
                                 vKeyValue = chooseData.EditValue.ToString();  
                             }
@@ -305,7 +305,7 @@ namespace FrmEWMS.Print
                                                 new string[] { SysParam.Company, NodeName, sSetValue, SysParam.PersonnelID });
 
                         // Only a reply of "1" counts as saved. Null or "-1" is reported as an
-                        // execution error; any other reply also returns 0.
+                        // execution error; any other reply is shown and returns 0.
                         if (sRet == null || sRet == "-1")
                         {
                             HKMessageBox.Show("执行数据出错");
@@ -313,7 +313,7 @@ namespace FrmEWMS.Print
                         }
                         else if (sRet != "1")
                         {
-                            HKMessageBox.Show(sSetValue);
+                            HKMessageBox.Show(sRet);
                             return 0;
                         }
                     }
@@ -401,11 +401,12 @@ namespace FrmEWMS.Print
                 return false;
             }
 
-                // Shipping and picking templates must be both chosen or both empty; e.g. a picking
-                // template with a blank shipping template is rejected.
-                if (gluPickMode1.EditValue == null || gluPickMode1.EditValue.ToString() == "")
+                // Shipping and picking templates must be both chosen or both empty ("-1" is the
+                // empty value loading gives); e.g. a picking template with a blank shipping
+                // template is rejected.
+                if (gluPickMode1.EditValue == null || gluPickMode1.EditValue.ToString() == "" || gluPickMode1.EditValue.ToString() == "-1")
                 {
-                    if (gluPickMode2.EditValue == null || gluPickMode2.EditValue.ToString() == "")
+                    if (gluPickMode2.EditValue == null || gluPickMode2.EditValue.ToString() == "" || gluPickMode2.EditValue.ToString() == "-1")
                         return true;
                     else
                     {
@@ -415,9 +416,9 @@ namespace FrmEWMS.Print
                     }
                     
                 }
-                else if (gluPickMode2.EditValue == null || gluPickMode2.EditValue.ToString() == "")
+                else if (gluPickMode2.EditValue == null || gluPickMode2.EditValue.ToString() == "" || gluPickMode2.EditValue.ToString() == "-1")
                 {
-                    if (gluPickMode1.EditValue == null || gluPickMode1.EditValue.ToString() == "")
+                    if (gluPickMode1.EditValue == null || gluPickMode1.EditValue.ToString() == "" || gluPickMode1.EditValue.ToString() == "-1")
                         return true;
                     else
                     {

@@ -233,6 +233,7 @@ namespace FrmEWMS.StorerAdjust
                 }
                 else
                 {
+                    grdDetail.DataSource = null;
                     HKMessageBox.Show("没有查询到数据!","操作提示");
                     return;
                 }
@@ -342,6 +343,7 @@ namespace FrmEWMS.StorerAdjust
             {
                 strFileName = dlg.FileName;
             }
+            dlg.Dispose();
             if (string.IsNullOrWhiteSpace(strFileName))
             {
                 return;
@@ -457,12 +459,12 @@ IF NOT EXISTS (SELECT TOP 1 1 FROM #StorerID)
 
 SET @SqlInv      = N' Insert Into #EWMS_Inv_Storer (CompanyID, StockID, StorerID, MaterialID, SizeID, Qty) SELECT a.CompanyID, a.StockID, a.StorerID, a.MaterialID, a.SizeID, a.Qty FROM EWMS_Inv_Storer a With(NOLOCK) '
 
-IF EXISTS (SELECT TOP 1 1 FROM #StorerID)
+IF @StorerCode > ''
   BEGIN
     SET @SqlInv = @SqlInv + N' INNER JOIN #StorerID b ON a.CompanyID = b.CompanyID AND a.StorerID = b.StorerID '
   END
 
-IF EXISTS (SELECT TOP 1 1 FROM #MatSize)
+IF @BarCode > ''
   BEGIN
     SET @SqlInv = @SqlInv + N' INNER JOIN #MatSize c ON a.MaterialID = c.MaterialID AND a.SizeID = c.SizeID '
   END
@@ -480,7 +482,7 @@ FROM   #EWMS_Inv_Storer a
        LEFT JOIN SD_Mat_Material c ON a.MaterialID = c.MaterialID
        LEFT JOIN SD_Mat_Size e ON a.SizeID = e.SizeID
        LEFT JOIN SD_Mat_Card d ON c.CardID = d.CardID
-       LEFT JOIN SD_Mat_MaterialSize f ON a.MaterialID = f.MaterialID AND a.SizeID = f.SizeID";
+       LEFT JOIN (SELECT MaterialID, SizeID, MIN(BarCode) AS BarCode FROM SD_Mat_MaterialSize GROUP BY MaterialID, SizeID) f ON a.MaterialID = f.MaterialID AND a.SizeID = f.SizeID";
 
 
             DataTable dt = Wordbook.ExecutQuery(string.Format(

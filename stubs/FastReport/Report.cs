@@ -16,7 +16,7 @@ using System.Xml.Linq;
 
 namespace FastReport
 {
-    public class Report
+    public class Report : System.ComponentModel.Component
     {
         /// <summary>
         /// Folder that holds one spool folder per printer; Program.Main sets it.

@@ -153,6 +153,29 @@ namespace FrmEWMS.Tests
         }
 
         [Fact]
+        public void Print_goes_on_to_the_next_bill_when_one_fails()
+        {
+            Order(4, 1, "SF", null, "M1", "S", 1);
+            PickBill("W2", "PM4", 2, 1, 4);
+            PrintSettings("PickDoc1", "PickPrinter1", "PickMode1", "PICK01");
+            // A file where the printer's spool folder goes makes the first print fail; answering the error clears it.
+            string spool = Path.Combine(Root, "Spool", "PickPrinter1");
+            Directory.CreateDirectory(Path.GetDirectoryName(spool));
+            File.WriteAllText(spool, "");
+            OnUi(() =>
+            {
+                Search();
+                Tick(gvMater, "PickBillNo", "PM2", "PM4");
+                Answers.Enqueue(f => { File.Delete(spool); f.DialogResult = DialogResult.OK; });
+                Click(form, "BtnPrint");
+                Assert.True(WaitFor(() => Spooled("PickPrinter1").Contains("PM")));
+                Assert.True(WaitFor(() => !Directory.GetDirectories("/proc/self/task").Any(t => File.ReadAllText(t + "/comm").StartsWith("xian"))));
+            });
+            Assert.Single(Messages);
+            Assert.Contains("PM4", Spooled("PickPrinter1"));
+        }
+
+        [Fact]
         public void Confirm_wave_confirms_the_focused_rows_wave()
         {
             OnUi(() =>

@@ -55,6 +55,7 @@ namespace FrmEWMS.Tests
         [Fact]
         public void Storer_code_lists_its_stock_and_an_unknown_one_clears_the_grid()
         {
+            Sql("INSERT INTO SD_Mat_MaterialSize (MaterialID, SizeID, BarCode) VALUES ('M1', 'S', '690009')");
             OnUi(() =>
             {
                 form = Open(new FrmEWMS_LookUpStorerQty());
@@ -77,11 +78,16 @@ namespace FrmEWMS.Tests
                 Box("txtStorerCode").Text = "A-02";
                 Enter("txtBarCode", "690002");
                 Assert.Equal(new[] { "A-02:690002:5" }, Shown());
+                Enter("txtBarCode", "777");
+                Assert.Empty(Shown());
+                Box("txtStorerCode").Text = "B-09";
+                Enter("txtBarCode", "690001");
+                Assert.Empty(Shown());
                 Box("txtBarCode").Text = "";
                 Enter("txtStorerCode", "");
                 Enter("txtBarCode", "777");
             });
-            Assert.Equal(new[] { "储位和条码不能同时为空!", "没有查询到数据!" }, Messages);
+            Assert.Equal(new[] { "没有查询到数据!", "没有查询到数据!", "储位和条码不能同时为空!", "没有查询到数据!" }, Messages);
         }
 
         [Fact]
@@ -153,6 +159,7 @@ namespace FrmEWMS.Tests
                 Key(scan, Keys.Escape);
                 Assert.True(scan.IsDisposed || !scan.Visible);
             });
+            Assert.Equal(4, FrmEWMS_ScanBase.ToInt("3.7"));
         }
 
         [Fact]
