@@ -682,6 +682,7 @@ namespace FrmEWMS.Out
                             report.PrintSettings.Printer = printer;
                         }
                     }
+                    pd.Dispose();
                 }
                 // The template's BarCode1 object, if present, is overwritten with the waybill
                 // number from the header row.
@@ -693,6 +694,7 @@ namespace FrmEWMS.Out
                 report.RegisterData(GetPrint());
                 report.PrintSettings.ShowDialog = false;
                 report.Print();
+                report.Dispose();
             }
             else
             {

@@ -558,14 +558,18 @@ namespace FrmEWMS.Out
                                 rp.PrintSettings.Printer = OutCheckPrinterTo;
                             }
                         }
+                        pPrint.Dispose();
                     }
-                    if (rp.FindObject("BarCode1") != null)
+                    // dtMater is empty when the line's order is missing or cancelled; the barcode
+                    // then stays as the template has it.
+                    if (rp.FindObject("BarCode1") != null && dtMater.Rows.Count > 0)
                     {
                         (rp.FindObject("BarCode1") as FastReport.Barcode.BarcodeObject).Text = (dtMater.Rows[0]["WaybillCode"].ToString());
                     }
                     rp.RegisterData(GetPrint());
                     rp.PrintSettings.ShowDialog = false;
                     rp.Print();//直接打印
+                    rp.Dispose();
                 }
             }
             else

@@ -545,8 +545,9 @@ namespace FrmEWMS.Out
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                HKMessageBox.Show(ex.Message);
             }
         }
 
@@ -815,7 +816,7 @@ namespace FrmEWMS.Out
                 // The printer comes from GetPrinterName(3), which is a different index from the
                 // CheckPrinter(1) test done before.
                 string PrinterName = PrintHelper.GetPrinterName(3);
-                ds = GetPrint(dataRow["OrderOutNo"].ToString());
+                ds = GetPrint(dataRow["OrderOutNo"].ToString(), dataRow["StockID"].ToString());
                 if (!EWMSComm.IsNull(ds))
                 {
                     Report repPrint = new Report();
@@ -834,10 +835,11 @@ namespace FrmEWMS.Out
             }
         }
 
-        private DataSet GetPrint(string OrderOutNo)
+        private DataSet GetPrint(string OrderOutNo, string StockID)
         {
-            // The query uses the login warehouse SysParam.WmsStockID, not the StockID of the row.
-            DataSet dsBill = objExpandBase.ExecEspecialOperate2("GetCheckData", new string[] { SysParam.Company, SysParam.WmsStockID, OrderOutNo }, null);
+            // The query uses the warehouse of the row, which the search may have set to another
+            // than the login warehouse.
+            DataSet dsBill = objExpandBase.ExecEspecialOperate2("GetCheckData", new string[] { SysParam.Company, StockID, OrderOutNo }, null);
             if (!EWMSComm.IsNull(dsBill))
             {
                 // Tables[1] goes in as master data and Tables[0] as detail. objBill2 must already

@@ -192,7 +192,7 @@ namespace FrmEWMS.Out
             DataSet ds = FacPUB.Wordbook.ExecutQueryForDS(string.Format(sb.ToString(), ""));
             if (ds != null && ds.Tables.Count > 0)
             {
-                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0) //拣货区信息
+                if (ds.Tables.Count > 0) //拣货区信息
                 {
                     BindPlu(pluHotSubareaID.plu, ds.Tables[0], "SubAreaID", "SubAreaCode", "SubAreaName", false, true);
                     BindPlu(pluSubareaID.plu, ds.Tables[0], "SubAreaID", "SubAreaCode", "SubAreaName", false, true);
@@ -432,8 +432,9 @@ namespace FrmEWMS.Out
             bwKeys.WorkerSupportsCancellation = true;
             bwKeys.DoWork += new System.ComponentModel.DoWorkEventHandler(Bw_CreateData);
             bwKeys.RunWorkerCompleted += Bw1_RunWorkerCompleted;
-            // Creation runs on a worker. SetBtnState(false) there sets Cflag, which blocks closing
-            // until the completed handler resets it.
+            // Creation runs on a worker. SetBtnState(false) here sets Cflag, which blocks closing
+            // and a second click until the completed handler resets it.
+            SetBtnState(false);
             bwKeys.RunWorkerAsync(this);
         }
 
@@ -533,20 +534,22 @@ namespace FrmEWMS.Out
         {
             try
             {
-                SetBtnState(false);
                 DataSet dsInput = new DataSet();
                 if (dtPickTaskPara != null && dtPickTaskPara.Rows.Count > 0)
                 {
                     // The call receives a copy, not the form's own table.
                     dsInput.Tables.Add(dtPickTaskPara.Copy());
                     // The result goes to the dsResult field, which the completed handler reads. If
-                    // the call throws, dsResult keeps its previous value.
+                    // the call throws, the error is shown and dsResult is cleared, so the handler
+                    // does not take an earlier run's result for this one.
                     dsResult = objExpandBase.ExecEspecialOperate2("PickBillCreate", new string[] {SysParam.Company, this.stockid,SysParam.PersonnelID }, dsInput);
                     e.Cancel = true;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                dsResult = null;
+                HKMessageBox.Show(ex.Message);
                 e.Cancel = true;
             }
         }
@@ -1228,9 +1231,9 @@ WHERE A.CompanyID = '{0}' AND A.WaveBillNo = '{1}'", SysParam.Company, SqlText(W
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                HKMessageBox.Show(ex.Message);
             }
 
 
@@ -1280,7 +1283,7 @@ WHERE A.CompanyID = '{0}' AND A.WaveBillNo = '{1}'", SysParam.Company, SqlText(W
                     return;
                 }
             }
-            // SaveMagSet returns 0 only when an exception was thrown.
+            // SaveMagSet returns 0 when an exception was thrown or the save was rolled back.
             if (SaveMagSet(modelName) == 1)
             {
                 HKMessageBox.Show("保存模板成功", "操作提示");
@@ -1308,15 +1311,15 @@ WHERE A.CompanyID = '{0}' AND A.WaveBillNo = '{1}'", SysParam.Company, SqlText(W
                 }
                 string sql = string.Format(@"  DELETE WMS_Set_Config
                 WHERE  CompanyID = '{0}' AND TypeName = '{1}' AND Type = '0'; ", SysParam.Company, SqlText(tempName), SysParam.PersonnelID);
+                FacPUB.Wordbook.ExecuteScalar(sql);
                 HKMessageBox.Show("删除模板成功", "操作提示");
 
-                FacPUB.Wordbook.ExecuteScalar(sql);
                 InitControlTempID();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                HKMessageBox.Show(ex.Message);
 
             }
 
@@ -1372,12 +1375,14 @@ BEGIN CATCH
   ROLLBACK TRAN
 END CATCH
 ", SysParam.Company, SqlText(tempName), SqlText(str), SysParam.PersonnelID);
-                    FacPUB.Wordbook.ExecuteScalar(sql);
+                    object ret = FacPUB.Wordbook.ExecuteScalar(sql);
                     // The XML file is only a staging copy; its text is already in the SQL.
                     if (File.Exists(xmlpath))
                     {
                         File.Delete(xmlpath);
                     }
+                    // '-1' comes back when the CATCH branch rolled the save back.
+                    if (Convert.ToString(ret) == "-1") return 0;
                 }
 
 

@@ -648,8 +648,9 @@ namespace FrmEWMS.Out
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                HKMessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -795,8 +796,9 @@ WHERE CompanyID = '{0}' AND PickBillNo = '{1}'", SqlValue(FacPUB.SysParam.Compan
                     }
                 }
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                HKMessageBox.Show(ex.Message);
             }
         }
         #endregion

@@ -219,6 +219,22 @@ namespace FrmEWMS.Tests
         }
 
         [Fact]
+        public void Pick_bill_check_of_a_bill_whose_order_is_gone_still_prints_the_check_sheet()
+        {
+            Sql("DELETE FROM EWS_Out_OrderMaster WHERE OutBillID = 1");
+            OnUi(() =>
+            {
+                form = Open(new OutBillCheck2());
+                Enter("txtOutBillno", "PS1");
+                Key(form, Keys.F3);
+                Box("txtBarCode").EditValue = "690001";
+                Enter("txtQty", "2");
+            });
+            Assert.Equal(2, OutStatus(1));
+            Assert.Contains("SKU1", Spooled("PickPrinter3"));
+        }
+
+        [Fact]
         public void Pick_bill_scans_count_and_refuse_a_wrong_barcode_or_an_over_count_and_F10_clears()
         {
             OnUi(() =>

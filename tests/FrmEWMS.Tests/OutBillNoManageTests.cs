@@ -89,6 +89,19 @@ namespace FrmEWMS.Tests
         }
 
         [Fact]
+        public void Delete_shows_the_databases_refusal()
+        {
+            FailDeletesFrom("EWS_Out_PickBillSize");
+            OnUi(() =>
+            {
+                Search();
+                Tick(gvPickDetail, "OrderOutNo", "CK2");
+                Click(form, "BtnDelete");
+            });
+            Assert.Contains(Messages, m => m.Contains("delete refused"));
+        }
+
+        [Fact]
         public void Print_outbound_slips_refuses_without_printer_or_template()
         {
             OnUi(() =>
@@ -163,6 +176,23 @@ namespace FrmEWMS.Tests
             Assert.Contains("SF002", Spooled("PickPrinter3"));
             Assert.DoesNotContain("SF001", Spooled("PickPrinter3"));
             Assert.Contains("SF001", string.Join("", System.IO.Directory.GetFiles(System.IO.Path.Combine(Root, "Spool"), "*", System.IO.SearchOption.AllDirectories).Select(System.IO.File.ReadAllText)));
+        }
+
+        [Fact]
+        public void Print_waybills_of_another_warehouse_reads_that_warehouses_bills()
+        {
+            PrintSettings("PickUp", "PickPrinter3", "BillCheck", "CHECK01");
+            foreach (string table in new[] { "EWS_Out_OrderMaster", "EWS_Out_WaveBillMaster", "EWS_Out_PickBillMaster", "EWS_Out_PickBillDetail", "EWS_Out_PickBillSize" })
+                Sql("UPDATE " + table + " SET StockID = 'S002'");
+            OnUi(() =>
+            {
+                form = Open(new OutBillNoManage());
+                Get<FrmEWMS.UC.PopupLookUpEdit>(form, "pluStockID").plu.IDValue = "S002";
+                Search();
+                Tick(gvPickDetail, "OrderOutNo", "CK2");
+                Click(form, "barPrintCheck");
+            });
+            Assert.Contains("SF002", Spooled("PickPrinter3"));
         }
 
         [Fact]

@@ -162,8 +162,11 @@ namespace FrmEWMS.Tests
                 Create();
                 Text("txtBillNo").txt.EditValue = "T9";
                 Create();
+                Sql("DROP TABLE EWS_Out_OrderDetail");
+                Create();
             });
-            Assert.Equal(new[] { "当前条件所有订单库存不足", "没有符合当前条件的订单" }, Messages);
+            Assert.Equal(new[] { "当前条件所有订单库存不足", "没有符合当前条件的订单" }, Messages.Take(2));
+            Assert.Contains("EWS_Out_OrderDetail", Assert.Single(Messages.Skip(2)));
             Assert.Equal(0, Query("SELECT * FROM EWS_Out_WaveBillMaster").Rows.Count);
         }
 

@@ -231,6 +231,19 @@ namespace FrmEWMS.Tests
         }
 
         [Fact]
+        public void Delete_shows_the_databases_refusal()
+        {
+            FailDeletesFrom("EWS_Out_PickBillSize");
+            OnUi(() =>
+            {
+                Search();
+                Tick(gvMater, "PickBillNo", "PS1");
+                Click(form, "BtnDelete");
+            });
+            Assert.Contains("delete refused", Assert.Single(Messages));
+        }
+
+        [Fact]
         public void Delete_removes_untaken_pick_bills_and_holds_their_orders()
         {
             OnUi(() =>
