@@ -286,7 +286,7 @@ FROM   EWS_Out_PickBillSize s
        INNER JOIN EWS_Out_PickBillDetail b ON b.CompanyID = s.CompanyID AND b.PickBillNo = s.PickBillNo AND b.OrderOutNo = s.OrderOutNo
        LEFT JOIN SD_Mat_Material m ON m.MaterialID = s.MaterialID
        LEFT JOIN SD_Mat_Size z ON z.SizeID = s.SizeID
-       LEFT JOIN SD_Mat_MaterialSize ms ON ms.MaterialID = s.MaterialID AND ms.SizeID = s.SizeID
+       LEFT JOIN (SELECT x.MaterialID, x.SizeID, MIN(x.BarCode) BarCode FROM SD_Mat_MaterialSize x GROUP BY x.MaterialID, x.SizeID) ms ON ms.MaterialID = s.MaterialID AND ms.SizeID = s.SizeID
 " + where + @"
 GROUP BY b.OrderOutNo, b.OutBillID, s.MaterialID, s.SizeID, ms.BarCode, m.MaterialCode, m.MaterialShortName, m.MaterialName, z.SizeName, b.OutStatus
 ORDER BY m.MaterialCode, z.SizeName

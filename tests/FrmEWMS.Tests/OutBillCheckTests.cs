@@ -107,6 +107,7 @@ namespace FrmEWMS.Tests
         [Fact]
         public void Finish_marks_the_bill_checked_ships_the_order_and_prints_the_waybill()
         {
+            Sql("INSERT INTO SD_Mat_MaterialSize (MaterialID, SizeID, BarCode) VALUES ('M1', 'S', '690009')");
             OnUi(() =>
             {
                 form = Open(new OutBillCheck());

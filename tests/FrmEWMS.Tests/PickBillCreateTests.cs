@@ -140,6 +140,7 @@ namespace FrmEWMS.Tests
         [Fact]
         public void Create_without_hot_bills_puts_one_piece_orders_in_single_bills_of_the_given_size()
         {
+            Sql("INSERT INTO SD_Mat_MaterialSize (MaterialID, SizeID, BarCode) VALUES ('M1', 'S', '690009')");
             OnUi(() =>
             {
                 form = Open(new PickBillCreate());

@@ -55,6 +55,7 @@ namespace FrmEWMS.Tests
         [Fact]
         public void Search_lists_pick_bills_by_filter_with_names_and_the_focused_lines()
         {
+            Sql("INSERT INTO SD_Mat_MaterialSize (MaterialID, SizeID, BarCode) VALUES ('M1', 'S', '690009')");
             OnUi(() =>
             {
                 form = Open(new PickBillManage());
