@@ -48,7 +48,7 @@ FROM   EWS_Out_OrderMaster a
        INNER JOIN EWS_Out_OrderDetail b ON b.OutBillID = a.OutBillID
        LEFT JOIN SD_Mat_Material m ON m.MaterialID = b.MaterialID
        LEFT JOIN SD_Mat_Size s ON s.SizeID = b.SizeID
-       LEFT JOIN (SELECT x.MaterialID, x.SizeID, MIN(x.BarCode) BarCode FROM SD_Mat_MaterialSize x GROUP BY x.MaterialID, x.SizeID) ms ON ms.MaterialID = b.MaterialID AND ms.SizeID = b.SizeID
+       LEFT JOIN " + OneBarCode + @" ms ON ms.MaterialID = b.MaterialID AND ms.SizeID = b.SizeID
 WHERE  a.CompanyID = @p0 AND a.StockID = @p1 AND a.WmsStatus = 0 AND a.IsCancel = 0");
             List<object> sqlArgs = new List<object> { company, stockID };
             DateTime? payStr = PickDate(para, "DtePayStr");
@@ -444,7 +444,7 @@ FROM   EWS_Out_PickBillSize a
        LEFT JOIN EWS_Out_OrderMaster c ON c.OutBillID = b.OutBillID
        LEFT JOIN SD_Mat_Material m ON m.MaterialID = a.MaterialID
        LEFT JOIN SD_Mat_Size s ON s.SizeID = a.SizeID
-       LEFT JOIN (SELECT x.MaterialID, x.SizeID, MIN(x.BarCode) BarCode FROM SD_Mat_MaterialSize x GROUP BY x.MaterialID, x.SizeID) ms ON ms.MaterialID = a.MaterialID AND ms.SizeID = a.SizeID
+       LEFT JOIN " + OneBarCode + @" ms ON ms.MaterialID = a.MaterialID AND ms.SizeID = a.SizeID
        LEFT JOIN Wms_Bas_Storer st ON st.CompanyID = a.CompanyID AND st.StorerID = a.PickStorerID
 ORDER BY a.PickBillNo, b.SowingNo, st.StorerCode, m.MaterialCode, s.SizeName
 ";

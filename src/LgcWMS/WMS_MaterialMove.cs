@@ -18,6 +18,9 @@ namespace LgcWMS
     /// </summary>
     public partial class WMS_MaterialMove
     {
+        /// <summary>One barcode per material size (the lowest), so a size with two barcodes joins as one row.</summary>
+        private const string OneBarCode = "(SELECT x.MaterialID, x.SizeID, MIN(x.BarCode) BarCode FROM SD_Mat_MaterialSize x GROUP BY x.MaterialID, x.SizeID)";
+
         #region 快递单号
         /// <summary>
         /// args: company, outBillID. Asks the carrier (SysParam.CarrierUrl) for a waybill number for
@@ -286,7 +289,7 @@ FROM   EWS_Out_PickBillSize s
        INNER JOIN EWS_Out_PickBillDetail b ON b.CompanyID = s.CompanyID AND b.PickBillNo = s.PickBillNo AND b.OrderOutNo = s.OrderOutNo
        LEFT JOIN SD_Mat_Material m ON m.MaterialID = s.MaterialID
        LEFT JOIN SD_Mat_Size z ON z.SizeID = s.SizeID
-       LEFT JOIN (SELECT x.MaterialID, x.SizeID, MIN(x.BarCode) BarCode FROM SD_Mat_MaterialSize x GROUP BY x.MaterialID, x.SizeID) ms ON ms.MaterialID = s.MaterialID AND ms.SizeID = s.SizeID
+       LEFT JOIN " + OneBarCode + @" ms ON ms.MaterialID = s.MaterialID AND ms.SizeID = s.SizeID
 " + where + @"
 GROUP BY b.OrderOutNo, b.OutBillID, s.MaterialID, s.SizeID, ms.BarCode, m.MaterialCode, m.MaterialShortName, m.MaterialName, z.SizeName, b.OutStatus
 ORDER BY m.MaterialCode, z.SizeName
