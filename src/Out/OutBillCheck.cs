@@ -39,7 +39,7 @@ namespace FrmEWMS.Out
 
         private string outBillID = "";
 
-        private WebSocket stock = null;
+        private WebSocket ws = null;
         /// <summary>
         /// Loads the bill definitions and print settings once. PrintModel is reused: it first names
         /// the waybill template and is then overwritten with the shipping-note template. A missing
@@ -69,13 +69,13 @@ namespace FrmEWMS.Out
 
             NumberFormate(txtQty);
 
-            objBill = new Fac_Bill_1Z2C0STable("EWMS_OutBillCheck");
+            objBill = new Fac_Bill_1Z2C0STable(modulecode);
             objBill.InitBill(true);
             IsPrint2 = PrintHelper.CheckPrinter(1);
             PrintModel = PrintHelper.GetPrinterName(2);
             if (CommonCls.Extension.IsNotEmpty(PrintModel))
             {
-              PrintName2  = PrintHelper.GetConfigFullFileName("EWMS_OutBillCheck", PrintModel);
+              PrintName2  = PrintHelper.GetConfigFullFileName(modulecode, PrintModel);
             }
             else
             {
@@ -601,11 +601,11 @@ namespace FrmEWMS.Out
                                  string url = "ws://127.0.0.1:13528";
                                  // One socket is created per form and reused. The result of a
                                  // print arrives later in Ws_OnMessage, not from Send.
-                                 if (stock == null)
+                                 if (ws == null)
                                  {
-                                     stock = new WebSocket(url);
-                                     stock.OnMessage += Ws_OnMessage;
-                                     stock.Connect();
+                                     ws = new WebSocket(url);
+                                     ws.OnMessage += Ws_OnMessage;
+                                     ws.Connect();
                                  }
 
                                  UserInfo userInfo = new UserInfo()
@@ -636,9 +636,9 @@ namespace FrmEWMS.Out
 
                                  string jsonstring = JsonConvert.SerializeObject(printRequest);
 
-                                 if (stock.ReadyState == WebSocketState.Open)
+                                 if (ws.ReadyState == WebSocketState.Open)
                                  {
-                                     stock.Send(jsonstring);
+                                     ws.Send(jsonstring);
                                  }
                                  else
                                  {
@@ -646,7 +646,7 @@ namespace FrmEWMS.Out
                                      // is started, and the user must reprint once the print
                                      // component is running.
                                      CommonCls.HKMessageBox.Show("连接未打开,请检查菜鸟打印组件是否打开");
-                                     stock.Connect();
+                                     ws.Connect();
                                  }
                                  return;
                              }
@@ -708,11 +708,7 @@ namespace FrmEWMS.Out
         /// </summary>
         private DataSet GetPrint()
         {
-            DataTable dt = objBill.MastTable.Clone();
-            DataTable dt2 = objBill.DetailGetData("EWMS_OutBillCheckDetail").Clone();
-
-            DataSet dstPrint = PrintHelper.GetPrintDataSet(dtMater, dtdetail, null, objBill.MastTable, objBill.DetailGetData("EWMS_OutBillCheckDetail"), null);
-            return dstPrint;
+            return PrintHelper.GetPrintDataSet(dtMater, dtdetail, null, objBill.MastTable, objBill.DetailGetData("EWMS_OutBillCheckDetail"), null);
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace FrmEWMS.Out
         private System.Data.DataTable dtMater = new DataTable();//明细
         private string _pickBillNo = "";//拣货工单
         private string outBillID = "";//拣货单ID
-        private WebSocket stock = null;
+        private WebSocket ws = null;
         private System.ComponentModel.IContainer components = null;
         public OutBillCheck2()
         {
@@ -490,11 +490,11 @@ namespace FrmEWMS.Out
                                 // while it is open; otherwise the user is told and a reconnect is
                                 // started for the next print.
                                 string url = "ws://127.0.0.1:13528";
-                                if (this.stock == null)
+                                if (this.ws == null)
                                 {
-                                    this.stock = new WebSocket(url);
-                                    this.stock.OnMessage += new EventHandler<MessageEventArgs>(this.Ws_OnMessage);
-                                    stock.Connect();
+                                    this.ws = new WebSocket(url);
+                                    this.ws.OnMessage += new EventHandler<MessageEventArgs>(this.Ws_OnMessage);
+                                    ws.Connect();
                                 }
                                 UserInfo user = new UserInfo { CompanyID = FacPUB.SysParam.Company, UserCode = FacPUB.SysParam.UserCode };
                                 Documents document = new Documents();
@@ -515,14 +515,14 @@ namespace FrmEWMS.Out
                                 request.version = "v1.0";
                                 request.task = task;
                                 string msg = JsonConvert.SerializeObject(request);
-                                if (stock.ReadyState == WebSocketState.Open)
+                                if (ws.ReadyState == WebSocketState.Open)
                                 {
-                                    this.stock.Send(msg);
+                                    this.ws.Send(msg);
                                 }
                                 else
                                 {
                                     HKMessageBox.Show("连接未打开,请检查菜鸟打印组件是否打开");
-                                    this.stock.Connect();
+                                    this.ws.Connect();
                                 }
                                 return;
                             }
@@ -585,8 +585,7 @@ namespace FrmEWMS.Out
                             , dtdetail.Rows[0]["OrderOutNo"].ToString()}, null);
             if (!EWMSComm.IsNull(PrintData))
             {
-                DataSet msg = PrintHelper.GetPrintDataSet(PrintData.Tables[1], PrintData.Tables[0], null, objBill.MastTable, objBill.DetailGetData("EWMS_OutBillCheckDetail"), null);
-                return msg;
+                return PrintHelper.GetPrintDataSet(PrintData.Tables[1], PrintData.Tables[0], null, objBill.MastTable, objBill.DetailGetData("EWMS_OutBillCheckDetail"), null);
             }
 
             return null;

@@ -602,7 +602,7 @@ namespace FrmEWMS.Out
 
         }
 
-        WebSocketSharp.WebSocket stock = null;
+        WebSocketSharp.WebSocket ws = null;
 
         private void Ws_OnMessage(object sender, MessageEventArgs e)
         {
@@ -686,11 +686,11 @@ namespace FrmEWMS.Out
                                 // One connection is created on first use and kept for the life of
                                 // the form; later prints reuse it and only reconnect when it is
                                 // not open.
-                                if (stock == null)
+                                if (ws == null)
                                 {
-                                    stock = new WebSocketSharp.WebSocket(hostUrl);
-                                    stock.OnMessage += Ws_OnMessage;
-                                    stock.Connect();
+                                    ws = new WebSocketSharp.WebSocket(hostUrl);
+                                    ws.OnMessage += Ws_OnMessage;
+                                    ws.Connect();
                                 }
                                 UserInfo loginUser = new UserInfo { CompanyID = SysParam.Company, UserCode = SysParam.UserCode };
                                 //任务对象
@@ -713,8 +713,6 @@ namespace FrmEWMS.Out
                                     //打印单的面单和打印内容
                                     object data = JsonConvert.DeserializeObject<object>(dt1.Rows[i]["PrintData"].ToString());
                                     document.contents.Add(data);
-                                    Tuple<string, string, string> MyStringTuple = new Tuple<string, string, string>(dt1.Rows[i]["LogisticsName"].ToString(), dt1.Rows[i]["ShopNick"].ToString(), dt1.Rows[i]["OrderBillNo"].ToString());
-                                    Tuple<Tuple<string, string, string>, string> templateData = new Tuple<Tuple<string, string, string>, string>(MyStringTuple, dt1.Rows[i]["TemplateURL"].ToString());
                                     task.documents.Add(document);
                                 }
                                 //初始化发送打印机对象  
@@ -728,14 +726,14 @@ namespace FrmEWMS.Out
                                 //序列化请求打印数据
                                 string requestdata = JsonConvert.SerializeObject(printRequest);
                                 //将发送数据发送到服务客户端
-                                if (stock.ReadyState == WebSocketState.Open)
+                                if (ws.ReadyState == WebSocketState.Open)
                                 {
-                                    stock.Send(requestdata);
+                                    ws.Send(requestdata);
                                 }
                                 else
                                 {
                                     HKMessageBox.Show("连接未打开,请检查菜鸟打印组件是否打开");
-                                    stock.Connect();
+                                    ws.Connect();
                                 }
 
                                 //重置勾选数据
@@ -844,9 +842,8 @@ namespace FrmEWMS.Out
             {
                 // Tables[1] goes in as master data and Tables[0] as detail. objBill2 must already
                 // exist, which the caller ensures.
-                DataSet ds2 = PrintHelper.GetPrintDataSet(dsBill.Tables[1], dsBill.Tables[0], null,
+                return PrintHelper.GetPrintDataSet(dsBill.Tables[1], dsBill.Tables[0], null,
                             objBill2.MastTable, objBill2.DetailGetData("EWMS_OutBillCheckDetail"), null);
-                return ds2;
             }
             else
                 return null;
