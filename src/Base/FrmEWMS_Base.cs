@@ -15,7 +15,6 @@ using System.Collections;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Base;
-using System.Collections.Generic;
 
 namespace FrmEWMS.Base
 {
@@ -226,11 +225,11 @@ namespace FrmEWMS.Base
         /// </summary>
         /// <param name="var"></param>
         /// <returns></returns>
-        public static string ToIntStr(object @var)
+        public static string ToIntStr(object var)
         {
             try
             {
-                string vars = @var.ToString().Trim();
+                string vars = var.ToString().Trim();
                 double doub = Math.Floor(double.Parse(vars));
                 return doub.ToString();
             }
@@ -246,11 +245,11 @@ namespace FrmEWMS.Base
         /// </summary>
         /// <param name="var"></param>
         /// <returns></returns>
-        public static Int32 ToInt(object @var)
+        public static Int32 ToInt(object var)
         {
             try
             {
-                return Convert.ToInt32(ToIntStr(@var));
+                return Convert.ToInt32(ToIntStr(var));
             }
             catch
             {
@@ -377,11 +376,11 @@ namespace FrmEWMS.Base
         /// </summary>
         /// <param name="var"></param>
         /// <returns></returns>
-        public static string ToIntStr(object @var)
+        public static string ToIntStr(object var)
         {
             try
             {
-                string vars = @var.ToString().Trim();
+                string vars = var.ToString().Trim();
                 double doub = Math.Floor(double.Parse(vars));
                 return doub.ToString();
             }
@@ -397,11 +396,11 @@ namespace FrmEWMS.Base
         /// </summary>
         /// <param name="var"></param>
         /// <returns></returns>
-        public static Int32 ToInt(object @var)
+        public static Int32 ToInt(object var)
         {
             try
             {
-                return Convert.ToInt32(ToIntStr(@var));
+                return Convert.ToInt32(ToIntStr(var));
             }
             catch
             {
@@ -862,7 +861,7 @@ namespace FrmEWMS.Base
             return false;
         }
 
-        public static void SetLookUpEdit(System.Data.DataTable dataTable, DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit tempglu, string valuemember, string displaymember, string v3)
+        public static void SetLookUpEdit(System.Data.DataTable dataTable, DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit tempglu, string valuemember, string displaymember, string caption)
         {
             tempglu.View.Columns.Clear();
             IList<string> fieldList = FacPUB.FacPublic.AnalyseString(displaymember);
@@ -870,7 +869,7 @@ namespace FrmEWMS.Base
             {
                 for (int i = 0; i < fieldList.Count; i++)
                 {
-                    tempglu.View.Columns.Add(CommonCls.DevColumn.CreateColumn("text", v3, fieldList[i].ToString().Trim(), -1, HorzAlignment.Default, i, true));
+                    tempglu.View.Columns.Add(CommonCls.DevColumn.CreateColumn("text", caption, fieldList[i].ToString().Trim(), -1, HorzAlignment.Default, i, true));
                 }
             }
             tempglu.NullText = "";

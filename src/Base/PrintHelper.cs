@@ -232,7 +232,6 @@ namespace FrmEWMS.Base
             // that value is empty. It returns 0 when there is no config row or an error is shown.
             int flag = 0;
             System.Data.DataTable printerTable = new DataTable("MagSetTable");
-            string Mode1 = string.Empty;
             try
             {
                 // Only the first Type 1 config row of the current operator and company is used.
@@ -304,7 +303,6 @@ namespace FrmEWMS.Base
             // reach the caller.
             int flag = 0;
             System.Data.DataTable printerTable = new DataTable("MagSetTable");
-            string Mode1 = string.Empty;
             DataTable drcollection = FacPUB.Wordbook.ExecutQuery(string.Format("SELECT Condition FROM WMS_Set_Config WHERE CompanyID = '{0}' AND  Operator = '{1}' AND   Type =1 ", SqlText(FacPUB.SysParam.Company), SqlText(FacPUB.SysParam.PersonnelID)));
 
             if (drcollection != null && drcollection.Rows.Count > 0)
@@ -371,7 +369,6 @@ namespace FrmEWMS.Base
         {
             string flag = "";
             System.Data.DataTable printerTable = new DataTable("MagSetTable");
-            string Mode1 = string.Empty;
             DataTable drcollection = FacPUB.Wordbook.ExecutQuery(string.Format("SELECT Condition FROM WMS_Set_Config WHERE CompanyID = '{0}' AND  Operator = '{1}' AND   Type =1 ", SqlText(FacPUB.SysParam.Company), SqlText(FacPUB.SysParam.PersonnelID)));
 
             if (drcollection != null && drcollection.Rows.Count > 0)
@@ -423,7 +420,7 @@ namespace FrmEWMS.Base
         {
             // Reads only the cached XML and never the database. On an error it shows a message and
             // returns what was built so far.
-            string printFile1 = "";
+            string printerName = "";
             System.Data.DataTable printerTable = new DataTable("MagSetTable");
             try
             {
@@ -438,38 +435,38 @@ namespace FrmEWMS.Base
                             printerTable.DefaultView.RowFilter = " KeyCode =  'PickDoc1'";
                             if (printerTable.DefaultView.Count > 0)
                             {
-                                printFile1 = printerTable.DefaultView[0]["KeyValue"].ToString() + ";";
+                                printerName = printerTable.DefaultView[0]["KeyValue"].ToString() + ";";
                             }
                             printerTable.DefaultView.RowFilter = " KeyCode =  'PickDoc2'";
                             if (printerTable.DefaultView.Count > 0)
                             {
-                                printFile1 = printFile1 + printerTable.DefaultView[0]["KeyValue"].ToString() + ";";
+                                printerName = printerName + printerTable.DefaultView[0]["KeyValue"].ToString() + ";";
                             }
                             printerTable.DefaultView.RowFilter = " KeyCode =  'PickDoc3'";
                             if (printerTable.DefaultView.Count > 0)
                             {
-                                printFile1 = printFile1 + printerTable.DefaultView[0]["KeyValue"].ToString() + ";";
+                                printerName = printerName + printerTable.DefaultView[0]["KeyValue"].ToString() + ";";
                             }
                             break;
                         case 1:
                             printerTable.DefaultView.RowFilter = " KeyCode =  'PickMode1'";
                             if (printerTable.DefaultView.Count > 0)
                             {
-                                printFile1 = printerTable.DefaultView[0]["KeyValue"].ToString();
+                                printerName = printerTable.DefaultView[0]["KeyValue"].ToString();
                             }
                             break;
                         case 2:
                             printerTable.DefaultView.RowFilter = " KeyCode =  'BillCheck'";
                             if (printerTable.DefaultView.Count > 0)
                             {
-                                printFile1 = printerTable.DefaultView[0]["KeyValue"].ToString();
+                                printerName = printerTable.DefaultView[0]["KeyValue"].ToString();
                             }
                             break;
                         case 3:
                             printerTable.DefaultView.RowFilter = " KeyCode =  'PickUp'";
                             if (printerTable.DefaultView.Count > 0)
                             {
-                                printFile1 = printerTable.DefaultView[0]["KeyValue"].ToString();
+                                printerName = printerTable.DefaultView[0]["KeyValue"].ToString();
                             }
                             break;
                         case 4:
@@ -478,7 +475,7 @@ namespace FrmEWMS.Base
                             {
                                 // The result is empty before this point, so += acts as plain
                                 // assignment.
-                                printFile1 += printerTable.DefaultView[0]["KeyValue"].ToString();
+                                printerName += printerTable.DefaultView[0]["KeyValue"].ToString();
                             }
                             break;
 
@@ -489,7 +486,7 @@ namespace FrmEWMS.Base
             {
                 CommonCls.HKMessageBox.Show(exp.Message, FrmGetRes.GetInfo("formBaseTitle3"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
-            return printFile1;
+            return printerName;
         }
 
         /// <summary>
