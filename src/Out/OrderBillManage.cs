@@ -272,7 +272,7 @@ namespace FrmEWMS.Out
                 if (dt.Select("WmsStatus = 6").Length > 0)
                 {
                     string message = string.Empty;
-                    dt.AsEnumerable().Cast<DataRow>().Where(item => item["WmsStatus"].ToString().Trim() == "6").ToList().ForEach(item => { message = message + item["OrderBillNo"].ToString().Trim()+","; });
+                    dt.AsEnumerable().Where(item => item["WmsStatus"].ToString().Trim() == "6").ToList().ForEach(item => { message = message + item["OrderBillNo"].ToString().Trim()+","; });
                     CommonCls.HKMessageBox.Show(string.Format("已选单据[{0}]中存在出库通知订单", message.TrimEnd(new char[]{','})),
                                             FrmEWMS_GetRes.GetInfo("OperatorTips"));
                     return;
@@ -281,7 +281,7 @@ namespace FrmEWMS.Out
                 if (dt.Select("isnull(LogisticsCode,'') = ''").Length > 0)
                 {
                     string message = string.Empty;
-                    dt.AsEnumerable().Cast<DataRow>().Where(item => item["LogisticsCode"].ToString().Trim() == "").ToList().ForEach(item => { message = message + item["OrderBillNo"].ToString().Trim()+","; });
+                    dt.AsEnumerable().Where(item => item["LogisticsCode"].ToString().Trim() == "").ToList().ForEach(item => { message = message + item["OrderBillNo"].ToString().Trim()+","; });
                     CommonCls.HKMessageBox.Show(string.Format("已选单据[{0}]中存在物流公司为空的订单", message.TrimEnd(new char[]{','})),
                                             FrmEWMS_GetRes.GetInfo("OperatorTips"));
                     return;
@@ -579,8 +579,7 @@ namespace FrmEWMS.Out
                     if (dr1 != null)
                     {
                         string outbillid = dr1["OutBillID"].ToString();
-                        // This passes OutBillID, not an order number. LoadDetail places it
-                        // unquoted into its query, so it must be numeric text.
+                        // LoadDetail places it unquoted into its query, so it must be numeric text.
                         LoadDetail(outbillid);
                     }
                     else
@@ -598,13 +597,13 @@ namespace FrmEWMS.Out
         /// <summary>
         /// 拉表身数据
         /// </summary>
-        /// <param name="orderbillno"></param>
-        private void LoadDetail(string orderbillno)
+        /// <param name="outBillID"></param>
+        private void LoadDetail(string outBillID)
         {
             //拉取表身数据
             string sql = string.Format(@"SELECT f.MaterialCode,f.MaterialName,e.SizeName,a.Qty FROM dbo.EWS_Out_OrderDetail a 
                                          left JOIN dbo.SD_Mat_Size e ON e.SizeID = a.SizeID
-                                         left JOIN dbo.SD_Mat_Material f ON f.MaterialID = a.MaterialID where OutBillID = {0}", orderbillno );
+                                         left JOIN dbo.SD_Mat_Material f ON f.MaterialID = a.MaterialID where OutBillID = {0}", outBillID );
             DataTable dt = Wordbook.ExecutQuery(sql);
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -819,7 +818,6 @@ namespace FrmEWMS.Out
         }
         private void CheckedAll(bool flag)
         {
-            int iCount = this.gvMaster.DataRowCount;
             if (grdMaster.DataSource != null)
             {
                 // Sets Flag on every row of the bound view; true gives 1, which matches the check

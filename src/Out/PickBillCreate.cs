@@ -923,8 +923,8 @@ namespace FrmEWMS.Out
         {
             // Printing is allowed only for a wave that is confirmed in the database. An empty wave
             // number and an unconfirmed wave get different messages.
-            bool mastWaveBillNo = CheckWaveBillStatus();
-            if (mastWaveBillNo == false)
+            bool waveConfirmed = CheckWaveBillStatus();
+            if (waveConfirmed == false)
             {
                 if (string.IsNullOrEmpty(txtWave.txt.EditValue.ToString()))
                 {
@@ -1051,10 +1051,10 @@ namespace FrmEWMS.Out
             {
                 return;
             }
-            bool mastWaveBillNo = CheckWaveBillStatus();
+            bool waveConfirmed = CheckWaveBillStatus();
             // A wave whose WaveBillStatus is '1' has been confirmed and can no longer be
             // cancelled. The status box is brought in line with the database.
-            if (mastWaveBillNo == true)
+            if (waveConfirmed == true)
             {
                 HKMessageBox.Show("当前波次号已确认状态，不允许取消制作结果");
                 txtOK.txt.Text = "已确认";

@@ -337,13 +337,13 @@ namespace FrmEWMS.Out
         {
             this.grdMater.Focus();
             // Both time bounds are required because they go to the query as text with no default.
-            if (dtePayStr.EditValue == null || ((System.Object)this.dtePayStr.EditValue).ToString().IsNullOrEmpty())
+            if (dtePayStr.EditValue == null || this.dtePayStr.EditValue.ToString().IsNullOrEmpty())
             {
                 HKMessageBox.Show("制作开始时间不能为空", "操作提示");
                 this.dtePayStr.Focus();
                 return;
             }
-            if (dtePayEnd.EditValue == null || ((System.Object)this.dtePayEnd.EditValue).ToString().IsNullOrEmpty())
+            if (dtePayEnd.EditValue == null || this.dtePayEnd.EditValue.ToString().IsNullOrEmpty())
             {
                 HKMessageBox.Show("制作结束时间不能为空", "操作提示");
                 this.dtePayEnd.Focus();

@@ -281,7 +281,6 @@ namespace FrmEWMS.Print
         /// <returns></returns>
         private int WriteAndReadDataTable(int Type)
         {
-            System.Data.DataTable dt = new System.Data.DataTable();
             string sRet = string.Empty;
             string NodeName = "电商仓储打印设置";
             string fileName = FrmEWMS.Base.PrintHelper.GetConfigXmlFileName(NodeName);
@@ -290,7 +289,6 @@ namespace FrmEWMS.Print
             {
                 if (!IsNull(MagSetTable))
                 {
-                    dt = MagSetTable.Copy();
                     try
                     {
                         // WriteSchema keeps the column definitions in the XML, and the file text

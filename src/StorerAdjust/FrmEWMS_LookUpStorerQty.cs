@@ -287,9 +287,9 @@ namespace FrmEWMS.StorerAdjust
         {
 
         //导出菜单
-        ToolStripMenuItem copyMenuItem = new ToolStripMenuItem("导出");
-            copyMenuItem.Click += new EventHandler(menuItem_Click);
-            this.GridMenu.Items.Add(copyMenuItem);
+        ToolStripMenuItem exportMenuItem = new ToolStripMenuItem("导出");
+            exportMenuItem.Click += new EventHandler(menuItem_Click);
+            this.GridMenu.Items.Add(exportMenuItem);
 
   
         }
