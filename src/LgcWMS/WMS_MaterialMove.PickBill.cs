@@ -9,7 +9,7 @@ namespace LgcWMS
 {
     /// <summary>
     /// Pick bill operations: PickBillCreate (制作拣货工单) and GetPickPrintData (PickBillCreate mode
-    /// "1", PickBillManage mode "2"). Contracts: shared/OPERATIONS.md.
+    /// "1", PickBillManage mode "2").
     /// </summary>
     public partial class WMS_MaterialMove
     {
@@ -79,7 +79,7 @@ WHERE  a.CompanyID = @p0 AND a.StockID = @p1 AND a.WmsStatus = 0 AND a.IsCancel 
             }
 
             // SKU filter: orders with a line of that goods code (or bar code).
-            List<string> skuCodes = PickList(PickText(para, "SKUCode"));
+            List<string> skuCodes = SplitList(PickText(para, "SKUCode"));
             string materialID = PickText(para, "MaterialID");
             if (skuCodes.Count > 0 || materialID != "")
             {
@@ -287,8 +287,8 @@ GROUP BY a.PickStorerID, a.MaterialID, a.SizeID", company, stockID);
         /// </summary>
         private static List<PickStock> PickStockOf(List<PickStock> stock, string storer, string subareas)
         {
-            List<string> storers = PickList(storer);
-            List<string> areas = PickList(subareas);
+            List<string> storers = SplitList(storer);
+            List<string> areas = SplitList(subareas);
             if (storers.Count > 0)
             {
                 return stock.Where(s => storers.Contains(s.StorerID) || storers.Contains(s.StorerCode)).ToList();
@@ -481,7 +481,7 @@ FROM   EWS_Out_PickBillMaster a
 ORDER BY a.PickBillType, a.PickBillNo
 ");
                 ds = Wordbook.ExecutQueryForDS(sql.ToString(), p.ToArray());
-                PickNumber(ds.Tables[5]);
+                NumberRows(ds.Tables[5]);
             }
             else
             {
@@ -504,12 +504,12 @@ FROM   EWS_Out_PickBillMaster a
 ORDER BY a.WaveBillNo DESC, a.PickBillNo
 ");
                 ds = Wordbook.ExecutQueryForDS(sql.ToString(), p.ToArray());
-                PickNumber(ds.Tables[2]);
+                NumberRows(ds.Tables[2]);
             }
             return ds;
         }
 
-        private static void PickNumber(DataTable dt)
+        private static void NumberRows(DataTable dt)
         {
             int i = 1;
             foreach (DataRow dr in dt.Rows)
@@ -524,7 +524,7 @@ ORDER BY a.WaveBillNo DESC, a.PickBillNo
         /// <summary>
         /// A ';'-joined list of the lookups, without empty entries.
         /// </summary>
-        private static List<string> PickList(string value)
+        private static List<string> SplitList(string value)
         {
             return (value ?? "").Split(';').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
         }

@@ -14,7 +14,7 @@ namespace LgcWMS
     /// <summary>
     /// Outbound operations of the e-commerce screens: waybill numbers from the carrier, outbound
     /// notice, outbound bill data for lists and prints, and the check of an outbound bill. The pick
-    /// bill operations are in WMS_MaterialMove.PickBill.cs. Contracts: shared/OPERATIONS.md.
+    /// bill operations are in WMS_MaterialMove.PickBill.cs.
     /// </summary>
     public partial class WMS_MaterialMove
     {

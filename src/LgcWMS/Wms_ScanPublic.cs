@@ -6,7 +6,7 @@ namespace LgcWMS
 {
     /// <summary>
     /// Public scanning operations (FrmEWMS.Base.EWMSComm.LgcScanPublic): a user's saved options and
-    /// an operator's print settings. Contracts: shared/OPERATIONS.md.
+    /// an operator's print settings.
     /// </summary>
     public class Wms_ScanPublic
     {
